@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using DevComponents.Editors;
 
 namespace PV3100
 {
@@ -713,11 +712,12 @@ namespace PV3100
             this.panControlPanel.TabIndex = 13;
             this.panControlPanel.TabLayoutType = DevComponents.DotNetBar.eSuperTabLayoutType.MultiLine;
             this.panControlPanel.Tabs.AddRange(new DevComponents.DotNetBar.BaseItem[] {
-            this.tabSystemSet,
             this.tabFastSet,
             this.tabProgram,
             this.tabGONG,
-            this.tabList, this.tabBattery});
+            this.tabBattery,
+            this.tabList,
+            this.tabSystemSet});
             // 
             // superTabControlPanel3
             // 

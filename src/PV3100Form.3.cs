@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Xml;
+using IT9000InterfaceDll;
 namespace PV3100
 {
 	using System.Data;
@@ -414,11 +415,11 @@ namespace PV3100
 				byte[] chReadBuffer = new byte[255];
 				// A zero return from the write or read call counts as a failed link; the later
 				// LINK? and ROLE? reads do not affect the result.
-				if (QuadaTro.GaldaNex_WriteCmd(FiHardwareAddr, "CHAN " + FsChannelNumber + ";:SYST:REM") == 0) 
+				if (IteVirtualLayerClass.IteDC_WriteCmd(FiHardwareAddr, "CHAN " + FsChannelNumber + ";:SYST:REM") == 0) 
 					bRet = false;
 
 				Array.Clear(chReadBuffer, 0, chReadBuffer.Length);
-				if (QuadaTro.GaldaNex_ReadCmd(FiHardwareAddr, "CHAN " + FsChannelNumber +";:*IDN?", chReadBuffer) == 0) 
+				if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "CHAN " + FsChannelNumber +";:*IDN?", chReadBuffer) == 0) 
 					bRet = false;
 				// The full 255-byte buffer is decoded, so the reply is cut at trailing NULs by the
 				// Trim below rather than by a length from the read call.
@@ -432,7 +433,7 @@ namespace PV3100
 
 				
 				Array.Clear(chReadBuffer, 0, chReadBuffer.Length);
-				QuadaTro.GaldaNex_ReadCmd(FiHardwareAddr, "CHAN " + FsChannelNumber + ";:LINK?", chReadBuffer);
+				IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "CHAN " + FsChannelNumber + ";:LINK?", chReadBuffer);
 				sTemp = System.Text.Encoding.Default.GetString(chReadBuffer, 0, 255);
 				string s = sTemp.Trim(new char[] { '\0' }).Trim().ToUpper();
 
@@ -440,7 +441,7 @@ namespace PV3100
 				if (bModel)
 				{
 					Array.Clear(chReadBuffer, 0, chReadBuffer.Length);
-					QuadaTro.GaldaNex_ReadCmd(FiHardwareAddr, "CHAN " + FsChannelNumber + ";:PAR:ROLE?", chReadBuffer);
+					IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "CHAN " + FsChannelNumber + ";:PAR:ROLE?", chReadBuffer);
 					sTemp = System.Text.Encoding.Default.GetString(chReadBuffer, 0, 255);
 					
 					sTypes = sTemp.Trim(new char[] { '\0' }).Trim().ToUpper();

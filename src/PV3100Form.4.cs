@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using IT9000InterfaceDll;
 
 using GlobalVariable;
-using CommonSoftware;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 
@@ -88,6 +87,7 @@ namespace PV3100
                 }
 
                 // 设定电压
+                Array.Clear(bResponse, 0, bResponse.Length);
                 if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "CHAN " + FsChannelNumber + ";:VOLT?", bResponse) == 1)
                 {
                     strVoltage = System.Text.Encoding.Default.GetString(bResponse, 0, 255).Trim(new char[] { '\0' });
@@ -120,6 +120,7 @@ namespace PV3100
                 }
 
                 // 设定电流
+                Array.Clear(bResponse, 0, bResponse.Length);
                 if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "CHAN " + FsChannelNumber + ";:CURR?", bResponse) == 1)
                 {
                     strVoltage = System.Text.Encoding.Default.GetString(bResponse, 0, 255).Trim(new char[] { '\0' });
@@ -333,11 +334,11 @@ namespace PV3100
                     // "0" and "OFF" both mean the timer is off. Any other reply is treated as on.
                     if (strVoltage.Trim() == "0" || strVoltage.Trim() == "OFF")
                     {
-                        this.rdbConfigTimerOff.Enabled = true;
+                        this.rdbConfigTimerOff.Checked = true;
                     }
                     else
                     {
-                        this.rdbConfigTimerOn.Enabled = true;
+                        this.rdbConfigTimerOn.Checked = true;
                     }
                 }
 

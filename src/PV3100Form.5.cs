@@ -9,10 +9,8 @@ using IT9000InterfaceDll;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using System.Drawing.Drawing2D;
-using DevComponents.Editors;
 using iPlotLibrary;
 using System.IO;
-using PV3100.Language;
 
 namespace PV3100
 {
@@ -57,6 +55,7 @@ namespace PV3100
                     aryLine = strLine.Split(FsCSV);
                     if (aryLine.Length != 3)
                     {
+                        dv.Rows.Clear();
                         MessageBox.Show(FlanguageList["ImportFail"] + "\r\n" + FlanguageList["IncorrectFileFormat"]);
                         return false;
                     }

@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using IT9000InterfaceDll;
 using System.Data.OleDb;
+using MeasureDoubleClass;
 namespace PV3100
 {
     public partial class PV3100Form : Form

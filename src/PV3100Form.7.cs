@@ -1,5 +1,6 @@
 namespace PV3100 {
     using DevComponents.DotNetBar;
+    using IT9000InterfaceDll;
     using PV3100;
     using System;
     using System.Data;
@@ -321,8 +322,7 @@ namespace PV3100 {
                         str = str.Replace(".", this.FsDecimalPoint);
                         this.FcMaxMinValue.fMinCurrent = Convert.ToDouble(str);
                     }
-                    // The buffer is not cleared before this read, so a shorter reply would leave
-                    // bytes from the MIN reply after it.
+                    Array.Clear(Data, 0, Data.Length);
                     if (IteVirtualLayerClass.IteDC_ReadCmd(this.FiHardwareAddr, "CHAN " + this.FsChannelNumber + ";:CURR?", Data) == 1) {
                         str = Encoding.Default.GetString(Data, 0, 0xff).Trim(new char[1]);
                         str = str.Replace(".", this.FsDecimalPoint);
@@ -442,6 +442,7 @@ namespace PV3100 {
                                 str = str.Replace(".", this.FsDecimalPoint);
                                 this.FcMaxMinValue.fMinCurrent = Convert.ToDouble(str);
                             }
+                            Array.Clear(Data, 0, Data.Length);
                             if (IteVirtualLayerClass.IteDC_ReadCmd(this.FiHardwareAddr, "CHAN " + this.FsChannelNumber + ";:CURR?", Data) == 1) {
                                 str = Encoding.Default.GetString(Data, 0, 0xff).Trim(new char[1]);
                                 str = str.Replace(".", this.FsDecimalPoint);
@@ -553,9 +554,7 @@ namespace PV3100 {
         }
 
         private void btnListAdd_Click(object sender, EventArgs e) {
-            // The check allows a row to be added while the count is 100, so the table can reach
-            // 101 rows.
-            if (this.grpList.Rows.Count > 100) {
+            if (this.grpList.Rows.Count >= 100) {
                 MessageBox.Show(this.FlanguageList["ListStepRange"] + "--[1-100]");
             }
             else {
@@ -649,10 +648,8 @@ namespace PV3100 {
         private void btnListDownLoad_Click(object sender, EventArgs e) {
             if (this.cbxListFileIndex.SelectedIndex >= 0) {
                 if (this.grpList.Rows.Count != 0) {
-                    // The message says 1-80 although the check accepts up to 100 rows; the Count
-                    // != 0 test above already excludes zero.
                     if ((this.grpList.Rows.Count < 1) || (this.grpList.Rows.Count > 100)) {
-                        MessageBox.Show(this.FlanguageList["ListStepRange"] + "--[1-80]");
+                        MessageBox.Show(this.FlanguageList["ListStepRange"] + "--[1-100]");
                     }
                     else {
                         // Settings are sent before the step data and the save-area command comes
@@ -716,13 +713,12 @@ namespace PV3100 {
         }
 
         private void timerBattery_Tick(object sender, EventArgs e) {
-            // Elapsed time is built from tick counts; Duration() keeps it positive. Only the hour,
-            // minute and second parts are shown, so a run past 24 hours restarts the hours
-            // display.
+            // Elapsed time is built from tick counts; Duration() keeps it positive. The hours are
+            // shown whole, so a run past 24 hours keeps counting them.
             TimeSpan span = new TimeSpan(this.FdtBatteryStartTime.Ticks);
             TimeSpan span2 = new TimeSpan(DateTime.Now.Ticks);
             TimeSpan span3 = span2.Subtract(span).Duration();
-            this.edtChargeTime.Hours = span3.Hours;
+            this.edtChargeTime.Hours = (int)span3.TotalHours;
             this.edtChargeTime.Minutes = span3.Minutes;
             this.edtChargeTime.Seconds = span3.Seconds;
         }

@@ -256,7 +256,7 @@ namespace PV3100
         /// Wraps the name in brackets and doubles any ']' in it, so a user-typed table name stays a
         /// single identifier. For example, a]b becomes [a]]b]. Null becomes [].
         /// </summary>
-        private static string QuoteTableName(string sTableName)
+        internal static string QuoteTableName(string sTableName)
         {
             return "[" + (sTableName ?? "").Replace("]", "]]") + "]";
         }

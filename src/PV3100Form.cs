@@ -6,10 +6,6 @@ using System.Threading;
 using MeasureDoubleClass;
 using System.Data.OleDb;
 using DevComponents.DotNetBar;
-using DevComponents.DotNetBar.SuperGrid;
-using DevComponents.Editors;
-using DevComponents.Editors.DateTimeAdv;
-using DevComponents.AdvTree;
 
 namespace PV3100 {
     public partial class PV3100Form : Form {
