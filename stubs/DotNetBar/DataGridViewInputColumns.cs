@@ -37,10 +37,6 @@ namespace DevComponents.DotNetBar.Controls
 
         public int MaxValue { get; set; } = int.MaxValue;
 
-        public int Increment { get; set; } = 1;
-
-        public string DisplayFormat { get; set; } = "";
-
         public ElementStyle BackgroundStyle { get; private set; } = new ElementStyle();
 
         public override object Clone()
@@ -48,8 +44,6 @@ namespace DevComponents.DotNetBar.Controls
             DataGridViewIntegerInputColumn column = (DataGridViewIntegerInputColumn)base.Clone();
             column.MinValue = MinValue;
             column.MaxValue = MaxValue;
-            column.Increment = Increment;
-            column.DisplayFormat = DisplayFormat;
             column.BackgroundStyle = BackgroundStyle.Copy();
             return column;
         }

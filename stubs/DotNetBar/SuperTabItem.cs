@@ -24,10 +24,15 @@ namespace DevComponents.DotNetBar
         public bool GlobalItem { get; set; }
     }
 
-    /// <summary>A page of a SuperTabControl.</summary>
+    /// <summary>A page of a SuperTabControl; it scrolls when its controls do not fit beside the strip.</summary>
     public class SuperTabControlPanel : Panel
     {
         private SuperTabItem tabItem;
+
+        public SuperTabControlPanel()
+        {
+            AutoScroll = true;
+        }
 
         public SuperTabItem TabItem
         {

@@ -129,7 +129,7 @@ namespace IT9000InterfaceDll
             AddChoice("LIST:FUNC",          "VOLTAGE", "CURRENT");
             AddChoice("LIST:TERM",          "NORM", "LAST");
             AddChoice("OUTP:PONS",          "RES", "LAST", "LOFF");
-            AddChoice("TRIG:SOUR",          "KEYP", "BUS", "IMM");
+            AddChoice("TRIG:SOUR",          "KEYP", "BUS");
 
             // Per-step list values                  default  min     max
             StepLimits["VOLT"] = Make(Kind.Number,   0,       0,      60);
@@ -309,26 +309,10 @@ namespace IT9000InterfaceDll
             return s.Max;
         }
 
-        // Reads a number argument; MAX, MIN and DEF are accepted too.
-        private static bool ParseNumber(string text, double min, double max, double def, out double value)
+        // Reads a number argument and clamps it into its limits.
+        private static bool ParseNumber(string text, double min, double max, out double value)
         {
-            text = text.Trim();
-            if (text == "MAX" || text == "MAXIMUM")
-            {
-                value = max;
-                return true;
-            }
-            if (text == "MIN" || text == "MINIMUM")
-            {
-                value = min;
-                return true;
-            }
-            if (text == "DEF" || text == "DEFAULT")
-            {
-                value = def;
-                return true;
-            }
-            if (!double.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out value))
+            if (!double.TryParse(text.Trim(), NumberStyles.Float, CultureInfo.InvariantCulture, out value))
             {
                 return false;
             }
@@ -348,10 +332,8 @@ namespace IT9000InterfaceDll
             {
                 case "SYST:REM":
                 case "SYST:LOC":
-                case "*CLS":
                     return;
                 case "TRIG":
-                case "*TRG":
                     if (Table["TRIG:SOUR"].Text == "BUS" && On("LIST"))
                     {
                         FListRunning = true;
@@ -392,7 +374,7 @@ namespace IT9000InterfaceDll
                 int step;
                 Setting limits = StepLimits[header.Substring(10)];
                 if (args.Length == 2 && int.TryParse(args[0].Trim(), out step) && step >= 1 && step <= MaxSteps
-                    && ParseNumber(args[1], limits.Min, limits.Max, limits.Default, out value))
+                    && ParseNumber(args[1], limits.Min, limits.Max, out value))
                 {
                     StepArray(header.Substring(10))[step - 1] = value;
                 }
@@ -436,7 +418,7 @@ namespace IT9000InterfaceDll
                 SetSwitch(header, s, value);
                 return;
             }
-            if (ParseNumber(arg, s.Min, MaxOf(header, s), s.Default, out value))
+            if (ParseNumber(arg, s.Min, MaxOf(header, s), out value))
             {
                 s.Value = s.Kind == Kind.Integer ? Math.Round(value) : value;
             }
@@ -552,17 +534,13 @@ namespace IT9000InterfaceDll
                 return s.Value != 0 ? "1" : "0";
             }
             double answer = s.Value;
-            if (arg == "MAX" || arg == "MAXIMUM")
+            if (arg == "MAX")
             {
                 answer = MaxOf(header, s);
             }
-            else if (arg == "MIN" || arg == "MINIMUM")
+            else if (arg == "MIN")
             {
                 answer = s.Min;
-            }
-            else if (arg == "DEF" || arg == "DEFAULT")
-            {
-                answer = s.Default;
             }
             if (s.Kind == Kind.Integer)
             {
