@@ -237,25 +237,27 @@ namespace PV3100
 
         private void SetVoltageParamterRange()
         {
-            FbFirstRun = true;
-            knobSetVValue.PositionMax = FcMaxMinValue.fMaxVoltage;
-            knobSetVValue.PositionMin = FcMaxMinValue.fMinVoltage;
-            knobSetVValue.Position = FcMaxMinValue.fSetVoltage;
-            edtVSet.ValueMax = FcMaxMinValue.fMaxVoltage;
-            edtVSet.ValueMin = FcMaxMinValue.fMinVoltage;
-            edtVSet.Value = FcMaxMinValue.fSetVoltage;
-            FbFirstRun = false;
+            SetParamterRange(knobSetVValue, edtVSet, FcMaxMinValue.fMaxVoltage, FcMaxMinValue.fMinVoltage, FcMaxMinValue.fSetVoltage);
         }
 
         private void SetCurrentParamterRange()
         {
+            SetParamterRange(knobSetAValue, edtASet, FcMaxMinValue.fMaxCurrent, FcMaxMinValue.fMinCurrent, FcMaxMinValue.fSetCurrent);
+        }
+
+        /// <summary>
+        /// Ranges a knob and its edit box and puts both at the set value, under FbFirstRun so that
+        /// nothing is written back.
+        /// </summary>
+        private void SetParamterRange(AxisAnalogLibrary.AxiKnobX knob, AxisAnalogLibrary.AxiAnalogOutputX edtSet, double fMax, double fMin, double fSet)
+        {
             FbFirstRun = true;
-            knobSetAValue.PositionMax = FcMaxMinValue.fMaxCurrent;
-            knobSetAValue.PositionMin = FcMaxMinValue.fMinCurrent;
-            knobSetAValue.Position = FcMaxMinValue.fSetCurrent;
-            edtASet.ValueMax = FcMaxMinValue.fMaxCurrent;
-            edtASet.ValueMin = FcMaxMinValue.fMinCurrent;
-            edtASet.Value = FcMaxMinValue.fSetCurrent;
+            knob.PositionMax = fMax;
+            knob.PositionMin = fMin;
+            knob.Position = fSet;
+            edtSet.ValueMax = fMax;
+            edtSet.ValueMin = fMin;
+            edtSet.Value = fSet;
             FbFirstRun = false;
         }
 

@@ -57,9 +57,14 @@ namespace PV3100
             }
         }
 
-        private void SetScanRunFormStatue(bool bRun)
+        /// <summary>
+        /// Locks out the set values and the other run modes while a sweep or a program runs; the
+        /// running mode's own Run button stays usable to stop it.
+        /// </summary>
+        private void SetRunModeStatue(bool bRun, Control cRunButton)
         {
             grpHotKey.Enabled = !bRun;
+            btnScanRun.Enabled = !bRun;
             btnProgramRun.Enabled = !bRun;
             btnGONGRun.Enabled = !bRun;
             btnListTrig.Enabled = !bRun;
@@ -70,6 +75,12 @@ namespace PV3100
             knobSetAValue.Enabled = !bRun;
             btnLoadParamter.Enabled = !bRun;
             btnSaveParamter.Enabled = !bRun;
+            cRunButton.Enabled = true;
+        }
+
+        private void SetScanRunFormStatue(bool bRun)
+        {
+            SetRunModeStatue(bRun, btnScanRun);
             btnScanAdd.Enabled = !bRun;
             btnScanDelete.Enabled = !bRun;
         }
@@ -259,17 +270,7 @@ namespace PV3100
 
         private void SetProgramRunFormStatue(bool bRun)
         {
-            grpHotKey.Enabled = !bRun;
-            btnScanRun.Enabled = !bRun;
-            btnGONGRun.Enabled = !bRun;
-            btnListTrig.Enabled = !bRun;
-            grpListSaveArea.Enabled = !bRun;
-            grpBatteryStopCondition.Enabled = !bRun;
-            btnBatteryRun.Enabled = !bRun;
-            knobSetVValue.Enabled = !bRun;
-            knobSetAValue.Enabled = !bRun;
-            btnLoadParamter.Enabled = !bRun;
-            btnSaveParamter.Enabled = !bRun;
+            SetRunModeStatue(bRun, btnProgramRun);
             btnProgramAdd.Enabled = !bRun;
             btnProgramInsert.Enabled = !bRun;
             btnProgramDelete.Enabled = !bRun;

@@ -13,7 +13,7 @@ namespace AxisAnalogLibrary
     /// <summary>Editable floating-point number kept inside [ValueMin, ValueMax].</summary>
     public class AxiAnalogOutputX : Control, ISupportInitialize
     {
-        private readonly TextBox box;
+        private readonly NumberBox box;
         private double value;
         private double valueMin;
         private double valueMax = 100.0;
@@ -24,12 +24,7 @@ namespace AxisAnalogLibrary
         public AxiAnalogOutputX()
         {
             SetStyle(ControlStyles.OptimizedDoubleBuffer | ControlStyles.AllPaintingInWmPaint, true);
-            box = new TextBox();
-            box.Dock = DockStyle.Fill;
-            box.TextAlign = HorizontalAlignment.Right;
-            box.KeyDown += BoxKeyDown;
-            box.Leave += BoxLeave;
-            Controls.Add(box);
+            box = new NumberBox(this, Commit, ShowValue);
             Size = new Size(100, 21);
             ShowValue();
         }
@@ -112,38 +107,64 @@ namespace AxisAnalogLibrary
             box.Text = value.ToString("F" + precision, CultureInfo.CurrentCulture);
         }
 
-        private void Commit()
+        private bool Commit(string text)
         {
             double v;
-            if (double.TryParse(box.Text, NumberStyles.Float | NumberStyles.AllowThousands,
-                CultureInfo.CurrentCulture, out v))
+            if (!double.TryParse(text, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.CurrentCulture, out v))
             {
-                SetValue(v);
+                return false;
             }
-            else
-            {
-                ShowValue();
-            }
+            SetValue(v);
+            return true;
+        }
+    }
+
+    /// <summary>
+    /// The text box of the editable number controls: Enter or leaving it commits the text,
+    /// Escape or text that does not parse puts the shown value back.
+    /// </summary>
+    internal class NumberBox : TextBox
+    {
+        private readonly Func<string, bool> commit;
+        private readonly Action show;
+
+        public NumberBox(Control owner, Func<string, bool> commit, Action show)
+        {
+            this.commit = commit;
+            this.show = show;
+            Dock = DockStyle.Fill;
+            TextAlign = HorizontalAlignment.Right;
+            owner.Controls.Add(this);
         }
 
-        private void BoxKeyDown(object sender, KeyEventArgs e)
+        protected override void OnKeyDown(KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Enter)
             {
                 e.SuppressKeyPress = true;
                 Commit();
-                box.SelectAll();
+                SelectAll();
             }
             else if (e.KeyCode == Keys.Escape)
             {
                 e.SuppressKeyPress = true;
-                ShowValue();
+                show();
             }
+            base.OnKeyDown(e);
         }
 
-        private void BoxLeave(object sender, EventArgs e)
+        protected override void OnLeave(EventArgs e)
         {
             Commit();
+            base.OnLeave(e);
+        }
+
+        private void Commit()
+        {
+            if (!commit(Text))
+            {
+                show();
+            }
         }
     }
 
