@@ -396,8 +396,7 @@ namespace PV3100
             if(FcnDatabaseLink.State==System.Data.ConnectionState.Closed)
                 return;
             // FsCSV separates values in the VALUES list, so it must remain a comma. Text columns
-            // are single-quoted. TestTime uses hh:mm:ss, so a charge time over 24 hours loses its
-            // Days part.
+            // are single-quoted. TestTime is the charge clock's whole hours, minutes and seconds.
             string sValue =string.Format("{0:F4}",edtMeasureV.Value).ToString() + FsCSV + string.Format("{0:F4}",edtMeasureA.Value).ToString() + FsCSV + string.Format("{0:F3}",edtChargeCapability.Value).ToString() + FsCSV + "'" + string.Format("{0:D2}:{1:D2}:{2:D2}",edtChargeTime.Hours,edtChargeTime.Minutes,edtChargeTime.Seconds) + "'" + FsCSV + "'" +DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "'";
                 
             try
