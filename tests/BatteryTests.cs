@@ -9,10 +9,8 @@ namespace PV3100.Tests
 {
     public class BatteryTests
     {
-        private static string StartCharge(TestForm t)
+        private static string StartCharge(TestForm t, string sTable)
         {
-            string sTable = "Test" + DateTime.Now.Ticks;
-            t.GoOnLine();
             t.Get<AxiAnalogOutputX>("edtWorkVoltage").Value = 12;
             t.Get<AxiAnalogOutputX>("edtWorkCurrent").Value = 1;
             t.Answer = dialog =>
@@ -25,6 +23,12 @@ namespace PV3100.Tests
             return sTable;
         }
 
+        private static DataGridView QueryRows(TestForm t, frmQueryData query, string sTable)
+        {
+            Find<ListBox>(query).SelectedItem = sTable;
+            return Find<DataGridView>(query);
+        }
+
         private static T Find<T>(Control parent) where T : Control
         {
             return parent.Controls.OfType<T>().FirstOrDefault() ?? parent.Controls.Cast<Control>().Select(Find<T>).FirstOrDefault(c => c != null);
@@ -35,7 +39,8 @@ namespace PV3100.Tests
         {
             using (TestForm t = new TestForm())
             {
-                string sTable = StartCharge(t);
+                t.GoOnLine();
+                string sTable = StartCharge(t, "Test" + DateTime.Now.Ticks);
                 t.WaitFor(() => t.Get<AxiSevenSegmentAnalogX>("edtChargeCapability").Value > 0);
                 t.Pump(3200);
                 t.Click("btnBatteryRun_Click");
@@ -45,9 +50,7 @@ namespace PV3100.Tests
 
                 using (frmQueryData query = new frmQueryData(t.Form))
                 {
-                    ListBox lstTables = Find<ListBox>(query);
-                    lstTables.SelectedItem = sTable;
-                    DataGridView grdData = Find<DataGridView>(query);
+                    DataGridView grdData = QueryRows(t, query, sTable);
                     double[] capability = grdData.Rows.Cast<DataGridViewRow>().Select(row => Convert.ToDouble(row.Cells["Capability"].Value)).ToArray();
                     Assert.InRange(capability.Length, 3, 5);
                     // The first row is saved as the run starts, before the output has come up.
@@ -68,10 +71,28 @@ namespace PV3100.Tests
                 t.Get<NumericUpDown>("edtStopTimeS").Value = 2;
                 t.Click("btnBatteryStopTime_Click");
                 Assert.Equal(2, TestForm.QueryValue("BATT:STOP:TIME?"));
-                StartCharge(t);
+                StartCharge(t, "Test" + DateTime.Now.Ticks);
                 t.WaitFor(() => t.Get<ButtonX>("btnBatteryRun").Text == "Run", 8000);
                 Assert.Equal("0", TestForm.Query("OUTP?"));
                 Assert.False(t.Get<Timer>("timerBattery").Enabled);
+            }
+        }
+
+        [Fact]
+        public void ARunWithAnExistingTableNameAsksToOverwriteAndReplacesIt()
+        {
+            using (TestForm t = new TestForm())
+            {
+                t.GoOnLine();
+                string sTable = StartCharge(t, "Test" + DateTime.Now.Ticks);
+                t.Pump(2200);
+                t.Click("btnBatteryRun_Click");
+                StartCharge(t, sTable);
+                t.Pump(300);
+                t.Click("btnBatteryRun_Click");
+                Assert.Equal(t.Form.FlanguageList["tablealreadyexists"], t.Messages.Single());
+                using (frmQueryData query = new frmQueryData(t.Form))
+                    Assert.Equal(1, QueryRows(t, query, sTable).RowCount);
             }
         }
     }
