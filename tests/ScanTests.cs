@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Reflection;
 using System.Windows.Forms;
 using AxisAnalogLibrary;
 using DevComponents.DotNetBar;
@@ -71,6 +70,18 @@ namespace PV3100.Tests
             }
         }
 
+        /// <summary>Types a text into a cell of the first row as a user does; true when the edit is taken.</summary>
+        private static bool Type(DataGridView grid, int iColumn, string sText)
+        {
+            grid.CurrentCell = grid.Rows[0].Cells[iColumn];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = sText;
+            if (grid.EndEdit())
+                return true;
+            grid.CancelEdit();
+            return false;
+        }
+
         [Fact]
         public void TheValidationRefusesAnEmptyOrOutOfRangeStart()
         {
@@ -78,16 +89,13 @@ namespace PV3100.Tests
             {
                 t.GoOnLine();
                 t.Click("btnScanAdd_Click");
-                foreach (string sValue in new[] { "", "61" })
-                {
-                    DataGridViewCellValidatingEventArgs e = (DataGridViewCellValidatingEventArgs)Activator.CreateInstance(
-                        typeof(DataGridViewCellValidatingEventArgs), BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public,
-                        null, new object[] { 1, 0, sValue }, null);
-                    t.Call("grdScan_CellValidating", t.Get<DataGridView>("grdScan"), e);
-                    Assert.True(e.Cancel);
-                }
+                DataGridView grdScan = t.Get<DataGridView>("grdScan");
+                Assert.False(Type(grdScan, 1, ""));
+                Assert.False(Type(grdScan, 1, "61"));
                 Assert.Equal(t.Form.FlanguageList["ValueCanNotBeEmpty"], t.Messages[0]);
                 Assert.StartsWith(t.Form.FlanguageList["ValueRange"], t.Messages[1]);
+                Assert.True(Type(grdScan, 4, "1.5"));
+                Assert.Equal(1.5, grdScan.Rows[0].Cells[4].Value);
             }
         }
     }
