@@ -722,6 +722,7 @@ namespace PV3100
             // 
             // switchOutputOnOff
             // 
+            this.switchOutputOnOff.Enabled = false;
             this.switchOutputOnOff.Location = new System.Drawing.Point(740, 8);
             this.switchOutputOnOff.Name = "switchOutputOnOff";
             this.switchOutputOnOff.Size = new System.Drawing.Size(56, 34);
@@ -769,6 +770,7 @@ namespace PV3100
             // 
             // knobSetVValue
             // 
+            this.knobSetVValue.Enabled = false;
             this.knobSetVValue.Location = new System.Drawing.Point(15, 46);
             this.knobSetVValue.Name = "knobSetVValue";
             this.knobSetVValue.Size = new System.Drawing.Size(150, 180);
@@ -891,6 +893,7 @@ namespace PV3100
             // 
             // knobSetAValue
             // 
+            this.knobSetAValue.Enabled = false;
             this.knobSetAValue.Location = new System.Drawing.Point(15, 46);
             this.knobSetAValue.Name = "knobSetAValue";
             this.knobSetAValue.Size = new System.Drawing.Size(150, 180);

@@ -57,6 +57,9 @@ namespace PV3100
         {
             panelFastSet.Enabled = bOnLine;
             panControlPanel.Enabled = bOnLine;
+            knobSetVValue.Enabled = bOnLine;
+            knobSetAValue.Enabled = bOnLine;
+            switchOutputOnOff.Enabled = bOnLine;
             btnOffLine.Enabled = bOnLine;
             btnClearProtect.Enabled = bOnLine;
             btnLoadParamter.Enabled = bOnLine;
@@ -186,6 +189,15 @@ namespace PV3100
             ledOV.Active = (FcMeasureData.iQuesStatus & 1) != 0;
             ledOC.Active = (FcMeasureData.iQuesStatus & 2) != 0;
             ledOP.Active = (FcMeasureData.iQuesStatus & 4) != 0;
+            // CV or CC is set only while the output is on, so the switch follows the supply when it
+            // turns its output off itself (a protection trip, the output timer).
+            bool bOutput = (FcMeasureData.iOperStatus & 3) != 0;
+            if (switchOutputOnOff.Active != bOutput)
+            {
+                FbFirstRun = true;
+                switchOutputOnOff.Active = bOutput;
+                FbFirstRun = false;
+            }
             double fTime = (DateTime.Now - FdtMeasureStartTime).TotalSeconds;
             pltVoltage.Channel.AddXY(fTime, FcMeasureData.fVoltage);
             pltCurrent.Channel.AddXY(fTime, FcMeasureData.fCurrent);

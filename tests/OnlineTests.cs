@@ -57,9 +57,12 @@ namespace PV3100.Tests
                 TestForm.Send("VOLT:PROT:STAT 1");
                 t.Get<AxiSwitchToggleX>("switchOutputOnOff").Active = true;
                 t.WaitFor(() => t.Get<AxiLedRectangleX>("ledOV").Active);
+                t.WaitFor(() => !t.Get<AxiSwitchToggleX>("switchOutputOnOff").Active);
                 TestForm.Send("VOLT:PROT:STAT 0");
                 t.Click("btnClearProtect_Click");
                 t.WaitFor(() => !t.Get<AxiLedRectangleX>("ledOV").Active);
+                t.Get<AxiSwitchToggleX>("switchOutputOnOff").Active = true;
+                Assert.Equal("1", TestForm.Query("OUTP?"));
             }
         }
 
@@ -98,6 +101,22 @@ namespace PV3100.Tests
                 Assert.Null(t.Get<System.Threading.Thread>("FReadMeterDataThread"));
                 Assert.True(t.Get<ButtonItem>("btnOnLine").Enabled);
                 Assert.False(t.Get<Panel>("panelFastSet").Enabled);
+                Assert.False(t.Get<AxiKnobX>("knobSetVValue").Enabled);
+                Assert.False(t.Get<AxiKnobX>("knobSetAValue").Enabled);
+                Assert.False(t.Get<AxiSwitchToggleX>("switchOutputOnOff").Enabled);
+            }
+        }
+
+        [Fact]
+        public void ClosingTheWindowStopsTheReadings()
+        {
+            using (TestForm t = new TestForm())
+            {
+                t.GoOnLine();
+                System.Threading.Thread reader = t.Get<System.Threading.Thread>("FReadMeterDataThread");
+                t.Form.Close();
+                t.WaitFor(() => !reader.IsAlive);
+                Assert.Null(t.Get<System.Threading.Thread>("FReadMeterDataThread"));
             }
         }
     }
