@@ -22,6 +22,9 @@ namespace IT9000InterfaceDll
         private const int MaxSteps = 100;
         private const int ListAreas = 10;
         private const double RatedCurrent = 10.0;
+        // A charge is checked against its stop voltage, current and capacity once its output has
+        // settled, this many seconds after it starts.
+        private const double SettleTime = 1.0;
 
         private enum Kind
         {
@@ -78,6 +81,8 @@ namespace IT9000InterfaceDll
         private static int FRunStep;
         private static int FRunRep;
         private static double FBatteryStart;
+        private static double FBatteryCharge;     // Ah given since the charge started
+        private static double FLastUpdate;
 
         static IteVirtualLayerClass()
         {
@@ -162,6 +167,7 @@ namespace IT9000InterfaceDll
                 FRunStep = 0;
                 FRunRep = 0;
                 FBatteryStart = 0;
+                FBatteryCharge = 0;
             }
         }
 
@@ -440,6 +446,7 @@ namespace IT9000InterfaceDll
             if (header == "BATT" && value == 1 && s.Value == 0)
             {
                 FBatteryStart = Now();
+                FBatteryCharge = 0;
             }
             if (header == "LIST" && value == 0)
             {
@@ -589,17 +596,29 @@ namespace IT9000InterfaceDll
             return 2;
         }
 
-        // Brings the time-driven state up to now: battery stop time, output timer, list run and
-        // protection trips.
+        // Brings the time-driven state up to now: battery charge and its stop conditions, output
+        // timer, list run and protection trips. A stop condition set to 0 is not used.
         private static void Update()
         {
             double now = Now();
+            double v;
+            double i;
 
-            if (On("BATT") && Get("BATT:STOP:TIME") > 0 && now - FBatteryStart >= Get("BATT:STOP:TIME"))
+            if (On("BATT"))
             {
-                Table["BATT"].Value = 0;
-                Table["OUTP"].Value = 0;
+                bool output = Output(out v, out i) != 0;
+                FBatteryCharge += i * (now - FLastUpdate) / 3600;
+                bool settled = output && now - FBatteryStart >= SettleTime;
+                if ((Get("BATT:STOP:TIME") > 0 && now - FBatteryStart >= Get("BATT:STOP:TIME"))
+                    || (settled && Get("BATT:STOP:VOLT") > 0 && v >= Get("BATT:STOP:VOLT"))
+                    || (settled && Get("BATT:STOP:CURR") > 0 && i <= Get("BATT:STOP:CURR"))
+                    || (settled && Get("BATT:STOP:CAP") > 0 && FBatteryCharge >= Get("BATT:STOP:CAP")))
+                {
+                    Table["BATT"].Value = 0;
+                    Table["OUTP"].Value = 0;
+                }
             }
+            FLastUpdate = now;
 
             if (On("OUTP") && On("OUTP:TIM") && now - FOutputOnTime >= Get("OUTP:TIM:DEL"))
             {
@@ -648,8 +667,6 @@ namespace IT9000InterfaceDll
                 }
             }
 
-            double v;
-            double i;
             if (Output(out v, out i) != 0)
             {
                 int trip = 0;

@@ -120,8 +120,9 @@ namespace AxisAnalogLibrary
     }
 
     /// <summary>
-    /// The text box of the editable number controls: Enter or leaving it commits the text,
-    /// Escape or text that does not parse puts the shown value back.
+    /// The text box of the editable number controls: Enter, or leaving it after typing, commits
+    /// the text; Escape or text that does not parse puts the shown value back. Leaving it
+    /// untouched keeps the value, which may hold more digits than are shown.
     /// </summary>
     internal class NumberBox : TextBox
     {
@@ -155,7 +156,10 @@ namespace AxisAnalogLibrary
 
         protected override void OnLeave(EventArgs e)
         {
-            Commit();
+            if (Modified)
+            {
+                Commit();
+            }
             base.OnLeave(e);
         }
 
@@ -165,6 +169,7 @@ namespace AxisAnalogLibrary
             {
                 show();
             }
+            Modified = false;
         }
     }
 
