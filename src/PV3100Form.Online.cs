@@ -193,11 +193,7 @@ namespace PV3100
             // turns its output off itself (a protection trip, the output timer).
             bool bOutput = (FcMeasureData.iOperStatus & 3) != 0;
             if (switchOutputOnOff.Active != bOutput)
-            {
-                FbFirstRun = true;
-                switchOutputOnOff.Active = bOutput;
-                FbFirstRun = false;
-            }
+                ShowOutputState(bOutput);
             double fTime = (DateTime.Now - FdtMeasureStartTime).TotalSeconds;
             pltVoltage.Channel.AddXY(fTime, FcMeasureData.fVoltage);
             pltCurrent.Channel.AddXY(fTime, FcMeasureData.fCurrent);

@@ -34,22 +34,25 @@ namespace PV3100
             FbFirstRun = false;
         }
 
-        /// <summary>
-        /// The switch is moved under FbFirstRun, so its OnChange does not send the state again.
-        /// </summary>
         private void OpenOutput()
         {
             SendCommand("OUTP 1");
-            FbFirstRun = true;
-            switchOutputOnOff.Active = true;
-            FbFirstRun = false;
+            ShowOutputState(true);
         }
 
         private void CloseOutput()
         {
             SendCommand("OUTP 0");
+            ShowOutputState(false);
+        }
+
+        /// <summary>
+        /// The switch is moved under FbFirstRun, so its OnChange does not send the state again.
+        /// </summary>
+        private void ShowOutputState(bool bOn)
+        {
             FbFirstRun = true;
-            switchOutputOnOff.Active = false;
+            switchOutputOnOff.Active = bOn;
             FbFirstRun = false;
         }
 
