@@ -610,9 +610,9 @@ namespace IT9000InterfaceDll
                 FBatteryCharge += i * (now - FLastUpdate) / 3600;
                 bool settled = output && now - FBatteryStart >= SettleTime;
                 if ((Get("BATT:STOP:TIME") > 0 && now - FBatteryStart >= Get("BATT:STOP:TIME"))
-                    || (settled && Get("BATT:STOP:VOLT") > 0 && v >= Get("BATT:STOP:VOLT"))
-                    || (settled && Get("BATT:STOP:CURR") > 0 && i <= Get("BATT:STOP:CURR"))
-                    || (settled && Get("BATT:STOP:CAP") > 0 && FBatteryCharge >= Get("BATT:STOP:CAP")))
+                    || (settled && ((Get("BATT:STOP:VOLT") > 0 && v >= Get("BATT:STOP:VOLT"))
+                        || (Get("BATT:STOP:CURR") > 0 && i <= Get("BATT:STOP:CURR"))
+                        || (Get("BATT:STOP:CAP") > 0 && FBatteryCharge >= Get("BATT:STOP:CAP")))))
                 {
                     Table["BATT"].Value = 0;
                     Table["OUTP"].Value = 0;
