@@ -150,6 +150,7 @@ namespace AxisAnalogLibrary
             {
                 e.SuppressKeyPress = true;
                 show();
+                Modified = false;
             }
             base.OnKeyDown(e);
         }
