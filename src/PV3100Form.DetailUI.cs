@@ -160,12 +160,12 @@ namespace PV3100
                         GlobalVariable.LockSession.WaitOne();
                         if (oneData.sMode == "I")
                         {
-                            ret = IteVirtualLayerClass.IteDC_WriteCmd(FiHardwareAddr, "CHAN " + FsChannelNumber + ";:CURR " + oneData.fSetting.ToString());
+                            ret = IteVirtualLayerClass.IteDC_WriteCmd(FiHardwareAddr, "CHAN " + FsChannelNumber + ";:CURR " + oneData.fSetting.ToString().Replace(FsDecimalPoint, "."));
                             modeIndex = 1;       
                         }
                         else if (oneData.sMode == "V")
                         {
-                            ret = IteVirtualLayerClass.IteDC_WriteCmd(FiHardwareAddr,"CHAN "+FsChannelNumber+";:VOLT "+ oneData.fSetting.ToString());
+                            ret = IteVirtualLayerClass.IteDC_WriteCmd(FiHardwareAddr,"CHAN "+FsChannelNumber+";:VOLT "+ oneData.fSetting.ToString().Replace(FsDecimalPoint, "."));
                             modeIndex = 0;
                         }
 
@@ -395,9 +395,10 @@ namespace PV3100
                 return;
             if(FcnDatabaseLink.State==System.Data.ConnectionState.Closed)
                 return;
-            // FsCSV separates values in the VALUES list, so it must remain a comma. Text columns
+            // FsCSV separates values in the VALUES list, so it must remain a comma, and the numbers
+            // are written with a point whatever the culture's decimal separator. Text columns
             // are single-quoted. TestTime is the charge clock's whole hours, minutes and seconds.
-            string sValue =string.Format("{0:F4}",edtMeasureV.Value).ToString() + FsCSV + string.Format("{0:F4}",edtMeasureA.Value).ToString() + FsCSV + string.Format("{0:F3}",edtChargeCapability.Value).ToString() + FsCSV + "'" + string.Format("{0:D2}:{1:D2}:{2:D2}",edtChargeTime.Hours,edtChargeTime.Minutes,edtChargeTime.Seconds) + "'" + FsCSV + "'" +DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "'";
+            string sValue =string.Format("{0:F4}",edtMeasureV.Value).Replace(FsDecimalPoint, ".") + FsCSV + string.Format("{0:F4}",edtMeasureA.Value).Replace(FsDecimalPoint, ".") + FsCSV + string.Format("{0:F3}",edtChargeCapability.Value).Replace(FsDecimalPoint, ".") + FsCSV + "'" + string.Format("{0:D2}:{1:D2}:{2:D2}",edtChargeTime.Hours,edtChargeTime.Minutes,edtChargeTime.Seconds) + "'" + FsCSV + "'" +DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "'";
                 
             try
             {

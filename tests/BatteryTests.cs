@@ -62,6 +62,25 @@ namespace PV3100.Tests
         }
 
         [Fact]
+        public void UnderACommaCultureTheRowsAreStillLogged()
+        {
+            TestForm.WithCommaDecimals(() =>
+            {
+                using (TestForm t = new TestForm())
+                {
+                    t.GoOnLine();
+                    string sTable = StartCharge(t, "Test" + DateTime.Now.Ticks);
+                    t.WaitFor(() => t.Get<AxiSevenSegmentAnalogX>("edtChargeCapability").Value > 0);
+                    t.Pump(1200);
+                    t.Click("btnBatteryRun_Click");
+                    Assert.Empty(t.Messages);
+                    using (frmQueryData query = new frmQueryData(t.Form))
+                        Assert.Equal(1, Convert.ToDouble(QueryRows(t, query, sTable).Rows[1].Cells["CurrentA"].Value));
+                }
+            });
+        }
+
+        [Fact]
         public void TheSuppliesEndOfChargeStopsTheRun()
         {
             using (TestForm t = new TestForm())

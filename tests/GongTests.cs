@@ -37,6 +37,28 @@ namespace PV3100.Tests
         }
 
         [Fact]
+        public void UnderACommaCultureAFractionalSettingReachesTheSupply()
+        {
+            TestForm.WithCommaDecimals(() =>
+            {
+                using (TestForm t = new TestForm())
+                {
+                    t.GoOnLine();
+                    DataGridView grdGONG = t.Get<DataGridView>("grdGONG");
+                    t.Click("btnGONGAdd_Click");
+                    grdGONG.Rows[0].Cells[2].Value = 2.5;
+                    grdGONG.Rows[0].Cells[5].Value = 3;
+                    grdGONG.Rows[0].Cells[6].Value = 2;
+                    grdGONG.Rows[0].Cells[7].Value = 0.5;
+                    t.Click("btnGONGRun_Click");
+                    t.WaitFor(() => t.Get<ButtonX>("btnGONGRun").Text == "Run");
+                    Assert.Equal(2.5, TestForm.QueryValue("VOLT?"));
+                    Assert.Equal("PASS", grdGONG.Rows[0].Cells[8].Value);
+                }
+            });
+        }
+
+        [Fact]
         public void AnImportedModeOtherThanVOrIIsRefusedWithItsRowAndColumn()
         {
             using (TestForm t = new TestForm())

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using System.Text;
@@ -113,6 +114,22 @@ namespace PV3100.Tests
         public static void Send(string sCommand)
         {
             Assert.Equal(1, IteVirtualLayerClass.IteDC_WriteCmd(1, "CHAN 1;:" + sCommand));
+        }
+
+        /// <summary>Runs the body with this thread and every new thread in a culture that writes decimals with a comma.</summary>
+        public static void WithCommaDecimals(Action body)
+        {
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = CultureInfo.DefaultThreadCurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                body();
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+                CultureInfo.DefaultThreadCurrentCulture = null;
+            }
         }
 
         public void Dispose()
