@@ -488,8 +488,8 @@ namespace PV3100 {
                                 e.Cancel = true;
                             }
                             else {
-                                double numA = Convert.ToDouble(strA);
-                                if ((numA > this.FcMaxMinValue.fMaxCurrent) || (numA < this.FcMaxMinValue.fMinCurrent)) {
+                                double numA;
+                                if (!double.TryParse(strA, out numA) || (numA > this.FcMaxMinValue.fMaxCurrent) || (numA < this.FcMaxMinValue.fMinCurrent)) {
                                     MessageBox.Show(this.FlanguageList["ValueRange"] + "[" + this.FcMaxMinValue.fMinCurrent + "-" + this.FcMaxMinValue.fMaxCurrent + "]");
                                     e.Cancel = true;
                                 }
@@ -504,8 +504,8 @@ namespace PV3100 {
                             e.Cancel = true;
                         }
                         else {
-                            double numV = Convert.ToDouble(strV);
-                            if ((numV > this.FcMaxMinValue.fMaxVoltage) || (numV < this.FcMaxMinValue.fMinVoltage)) {
+                            double numV;
+                            if (!double.TryParse(strV, out numV) || (numV > this.FcMaxMinValue.fMaxVoltage) || (numV < this.FcMaxMinValue.fMinVoltage)) {
                                 MessageBox.Show(this.FlanguageList["ValueRange"] + "[" + this.FcMaxMinValue.fMinVoltage + "-" + this.FcMaxMinValue.fMaxVoltage + "]");
                                 e.Cancel = true;
                             }
@@ -528,8 +528,8 @@ namespace PV3100 {
                             e.Cancel = true;
                         }
                         else {
-                            double numA = Convert.ToDouble(strA);
-                            if ((numA > this.FcMaxMinValue.fMaxCurrent) || (numA < this.FcMaxMinValue.fMinCurrent)) {
+                            double numA;
+                            if (!double.TryParse(strA, out numA) || (numA > this.FcMaxMinValue.fMaxCurrent) || (numA < this.FcMaxMinValue.fMinCurrent)) {
                                 MessageBox.Show(this.FlanguageList["ValueRange"] + "[" + this.FcMaxMinValue.fMinCurrent + "-" + this.FcMaxMinValue.fMaxCurrent + "]");
                                 e.Cancel = true;
                             }
@@ -543,8 +543,8 @@ namespace PV3100 {
                         e.Cancel = true;
                     }
                     else {
-                        double numV = Convert.ToDouble(strV);
-                        if ((numV > this.FcMaxMinValue.fMaxVoltage) || (numV < this.FcMaxMinValue.fMinVoltage)) {
+                        double numV;
+                        if (!double.TryParse(strV, out numV) || (numV > this.FcMaxMinValue.fMaxVoltage) || (numV < this.FcMaxMinValue.fMinVoltage)) {
                             MessageBox.Show(this.FlanguageList["ValueRange"] + "[" + this.FcMaxMinValue.fMinVoltage + "-" + this.FcMaxMinValue.fMaxVoltage + "]");
                             e.Cancel = true;
                         }
