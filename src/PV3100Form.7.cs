@@ -124,14 +124,14 @@ namespace PV3100 {
             dialog.Filter = "csv files|*.csv";
             dialog.Title = "Import CSV File";
             if (dialog.ShowDialog() == DialogResult.OK) {
-                this.grdProgram.Rows.Clear();
                 string filename = dialog.FileName;
-                // The grid is cleared before the file name is checked, so cancelling with a
-                // non-CSV name still leaves the table empty.
-                if (filename.Trim().ToUpper().EndsWith("CSV") && this.ImportProgramCSV(this.grdProgram, filename)) {
-                    this.SortProgram();
-                    this.AdjustmentProgramValue();
-                    MessageBox.Show(this.FlanguageList["ImportFinished"]);
+                if (filename.Trim().ToUpper().EndsWith("CSV")) {
+                    this.grdProgram.Rows.Clear();
+                    if (this.ImportProgramCSV(this.grdProgram, filename)) {
+                        this.SortProgram();
+                        this.AdjustmentProgramValue();
+                        MessageBox.Show(this.FlanguageList["ImportFinished"]);
+                    }
                 }
             }
         }
@@ -601,12 +601,14 @@ namespace PV3100 {
             dialog.Filter = "csv files|*.csv";
             dialog.Title = "Import CSV File";
             if (dialog.ShowDialog() == DialogResult.OK) {
-                this.grpList.Rows.Clear();
                 string filename = dialog.FileName;
-                if (filename.Trim().ToUpper().EndsWith("CSV") && this.ImportListCSV(this.grpList, filename)) {
-                    this.SortList();
-                    this.AdjustmentListValue();
-                    MessageBox.Show(this.FlanguageList["ImportFinished"]);
+                if (filename.Trim().ToUpper().EndsWith("CSV")) {
+                    this.grpList.Rows.Clear();
+                    if (this.ImportListCSV(this.grpList, filename)) {
+                        this.SortList();
+                        this.AdjustmentListValue();
+                        MessageBox.Show(this.FlanguageList["ImportFinished"]);
+                    }
                 }
             }
         }
