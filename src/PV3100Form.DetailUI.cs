@@ -19,9 +19,9 @@ namespace PV3100
         /// </summary>
         public void GoNGModeComboBox_SelectedIndexChanged(Object sender,EventArgs e)
         {
-            // The Leave handler is added again on every selection change, so it piles up and runs
-            // once per earlier change.
+            // The Leave handler is removed before it is added, so it stays subscribed once.
             ComboBox comboBox = sender as ComboBox;
+            comboBox.Leave -= new EventHandler(GoNGModeCombox_Leave);
             comboBox.Leave += new EventHandler(GoNGModeCombox_Leave);
             try
             {
@@ -75,13 +75,14 @@ namespace PV3100
         {
             DataGridView dataGridView = sender as DataGridView;
             // Only the Mode column (index 1) hosts the combo, so other editing controls never get
-            // the handler. Each new edit session adds another subscription to the reused editing
-            // control.
+            // the handler. It is removed before it is added, so a reused editing control holds it
+            // once.
             if (dataGridView.CurrentCell.RowIndex != -1 && dataGridView.CurrentCell.ColumnIndex == 1)
             {
                 ComboBox cmb = e.Control as ComboBox;
                 //当dataGridView1中的某一行的下拉列表项被选定，则调用方法
 
+                cmb.SelectedIndexChanged -= new EventHandler(GoNGModeComboBox_SelectedIndexChanged);
                 cmb.SelectedIndexChanged += new EventHandler(GoNGModeComboBox_SelectedIndexChanged);
             }
         }
