@@ -79,7 +79,6 @@ namespace PV3100
                         dv.Rows[iIndex].Cells[i].Value = tempStr;
                     }
                 }
-                sr.Close();
             }
             catch (Exception ex)
             {
@@ -88,6 +87,10 @@ namespace PV3100
                 dv.Rows.Clear();
                 MessageBox.Show(FlanguageList["ImportFail"] + "---" + FlanguageList["Row"] + "[" + iRowNo + "]" + FlanguageList["Column"] + "[" + iColumnNo + "]" + "\r\n" + ex.Message);
                 return false;
+            }
+            finally
+            {
+                sr.Close();
             }
             return true;
         }
@@ -747,7 +750,7 @@ namespace PV3100
 
         /// <summary>
         /// Copies the pass/fail grid into the parameter list. The list is cleared first, so a bad
-        /// cell leaves only the rows before it saved.
+        /// cell leaves only the rows before it saved, and its error is shown.
         /// </summary>
         private void SaveGONGData()
         {
@@ -766,8 +769,9 @@ namespace PV3100
                     FSetParamter.lGoNGDataList.Add(cGongData);
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -881,13 +885,16 @@ namespace PV3100
                         }
                     }
                 }
-                sr.Close();
             }
             catch (Exception ex)
             {
                 dv.Rows.Clear();
                 MessageBox.Show(FlanguageList["ImportFail"] + "---" + FlanguageList["Row"] + "[" + iRowNo + "]" + FlanguageList["Column"] + "[" + iColumnNo + "]" + "\r\n" + ex.Message);
                 return false;
+            }
+            finally
+            {
+                sr.Close();
             }
             return true;
         }

@@ -105,8 +105,9 @@ namespace PV3100
                     FSetParamter.lScanDataList.Add(cScanData);
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -192,8 +193,9 @@ namespace PV3100
                     FSetParamter.ProgramData.lProgramDataList.Add(cProgramData);
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
             FSetParamter.ProgramData.iMode = rdbRunTimesOnce.Checked ? 0 : (rdbRunTimesRepeat.Checked ? 1 : 2);
             FSetParamter.ProgramData.iLoopCount = edtRunTimes.Value;
