@@ -427,8 +427,7 @@ namespace PV3100
 				string sIDN = sTemp.Trim(new char[] { '\0' }).Trim().ToUpper();
 				string[] ss = sIDN.Trim(new char[] { '\0' }).Trim().ToUpper().Split(',');
 				// The model name is the second comma-separated field of the *IDN? reply; a reply
-				// with no comma throws here and the catch shows the message, with the result
-				// staying true unless a command call already returned 0.
+				// with no comma throws here, and the catch shows the message and returns false.
 				bool bModel = !ss[1].Contains("IT-M32");
 
 				
@@ -470,6 +469,7 @@ namespace PV3100
 			catch (Exception E)
 			{
 				MessageBox.Show(E.Message);
+				bRet = false;
 			}
 
 			return bRet;

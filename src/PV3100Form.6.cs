@@ -42,6 +42,7 @@ namespace PV3100
         #region 窗体事件
         private void btnOnLine_Click(object sender, EventArgs e)
         {
+            frmSplash splash = null;
             try
             {
                 if (!IsCommunicationSuccess())
@@ -49,7 +50,7 @@ namespace PV3100
                     MessageBox.Show(FlanguageList["CommunicationError"]);
                     return;
                 }
-                frmSplash splash = new frmSplash(FlanguageList);
+                splash = new frmSplash(FlanguageList);
                 splash.Show();
                 splash.Refresh();
                 // If initial status cannot be read, the reader thread is not started and the form
@@ -63,8 +64,11 @@ namespace PV3100
                 SetOnLineMode(true);
                 splash.Dispose();
             }
-            catch
+            catch (Exception ex)
             {
+                if (splash != null)
+                    splash.Dispose();
+                MessageBox.Show(ex.Message);
             }
         }
 
