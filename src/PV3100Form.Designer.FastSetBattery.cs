@@ -12,10 +12,10 @@ namespace PV3100
     {
 
         /// <summary>
-        /// Sets up grids, buttons and tabs; the four hot key buttons share one MouseDown handler,
-        /// tagged 0 to 3.
+        /// Finishes the pass/fail tab, then sets up the tool bar, the plot menu and the FastSet and
+        /// Battery tabs; the four hot key buttons share one MouseDown handler, tagged 0 to 3.
         /// </summary>
-        private void InitializeComponentPart2()
+        private void InitializeFastSetAndBatteryTabs()
         {
             var resources = new System.ComponentModel.ComponentResourceManager(typeof(PV3100Form));
             var gridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();

@@ -2,7 +2,10 @@ namespace PV3100
 {
     public partial class PV3100Form
     {
-        private void InitializeComponentPart4()
+        /// <summary>
+        /// Finishes the List tab, sets up the Program tab and the form, and ends the layout.
+        /// </summary>
+        private void InitializeListAndProgramTabs()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(PV3100Form));
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle37 = new System.Windows.Forms.DataGridViewCellStyle();

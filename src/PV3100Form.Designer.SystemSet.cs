@@ -21,7 +21,7 @@ namespace PV3100
 		/// Builds the Config, Protect and System tabs; each edit box's state loads from resources
 		/// keyed by its control name.
 		/// </summary>
-		private void InitializeComponentPart3()
+		private void InitializeSystemSetTabs()
 		{
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(PV3100Form));
 			System.Windows.Forms.DataGridViewCellStyle sliceDataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();

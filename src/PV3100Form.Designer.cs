@@ -1003,9 +1003,9 @@ namespace PV3100
             this.grdGONG.Location = new System.Drawing.Point(0, 0);
             this.grdGONG.MultiSelect = false;
             this.grdGONG.Name = "grdGONG";
-            this.InitializeComponentPart2();
-            this.InitializeComponentPart3();
-            this.InitializeComponentPart4();
+            this.InitializeFastSetAndBatteryTabs();
+            this.InitializeSystemSetTabs();
+            this.InitializeListAndProgramTabs();
         }
     }
 }
