@@ -554,7 +554,7 @@ namespace PV3100 {
         }
 
         private void btnListAdd_Click(object sender, EventArgs e) {
-            if (this.grpList.Rows.Count >= 100) {
+            if (this.grdList.Rows.Count >= 100) {
                 MessageBox.Show(this.FlanguageList["ListStepRange"] + "--[1-100]");
             }
             else {
@@ -564,32 +564,32 @@ namespace PV3100 {
         }
 
         private void btnListInsert_Click(object sender, EventArgs e) {
-            if (this.grpList.CurrentRow == null) {
+            if (this.grdList.CurrentRow == null) {
                 this.ListAddRow();
                 this.SortList();
             }
             else {
-                int index = this.grpList.CurrentRow.Index;
-                this.grpList.Rows.Insert(index, 1);
+                int index = this.grdList.CurrentRow.Index;
+                this.grdList.Rows.Insert(index, 1);
                 // In CC run mode new rows start at the maximum current, otherwise at the minimum
                 // current.
                 if (this.rdbListRunModeCC.Checked) {
-                    this.grpList.Rows[index].Cells[1].Value = this.FcMaxMinValue.fMaxCurrent;
+                    this.grdList.Rows[index].Cells[1].Value = this.FcMaxMinValue.fMaxCurrent;
                 }
                 else {
-                    this.grpList.Rows[index].Cells[1].Value = this.FcMaxMinValue.fMinCurrent;
+                    this.grdList.Rows[index].Cells[1].Value = this.FcMaxMinValue.fMinCurrent;
                 }
-                this.grpList.Rows[index].Cells[2].Value = this.FcMaxMinValue.fListSlopeMax;
-                this.grpList.Rows[index].Cells[3].Value = this.FcMaxMinValue.fListWidthMax;
+                this.grdList.Rows[index].Cells[2].Value = this.FcMaxMinValue.fListSlopeMax;
+                this.grdList.Rows[index].Cells[3].Value = this.FcMaxMinValue.fListWidthMax;
                 this.SortList();
             }
         }
 
         private void btnListDelete_Click(object sender, EventArgs e) {
-            if (this.grpList.CurrentRow != null) {
-                int index = this.grpList.CurrentRow.Index;
+            if (this.grdList.CurrentRow != null) {
+                int index = this.grdList.CurrentRow.Index;
                 if (index >= 0) {
-                    this.grpList.Rows.RemoveAt(index);
+                    this.grdList.Rows.RemoveAt(index);
                     this.SortList();
                 }
             }
@@ -603,8 +603,8 @@ namespace PV3100 {
             if (dialog.ShowDialog() == DialogResult.OK) {
                 string filename = dialog.FileName;
                 if (filename.Trim().ToUpper().EndsWith("CSV")) {
-                    this.grpList.Rows.Clear();
-                    if (this.ImportListCSV(this.grpList, filename)) {
+                    this.grdList.Rows.Clear();
+                    if (this.ImportListCSV(this.grdList, filename)) {
                         this.SortList();
                         this.AdjustmentListValue();
                         MessageBox.Show(this.FlanguageList["ImportFinished"]);
@@ -614,7 +614,7 @@ namespace PV3100 {
         }
 
         private void btnListExport_Click(object sender, EventArgs e) {
-            if (this.grpList.Rows.Count != 0) {
+            if (this.grdList.Rows.Count != 0) {
                 SaveFileDialog dialog = new SaveFileDialog();
                 dialog.Filter = "csv files|*.csv";
                 dialog.FilterIndex = 1;
@@ -623,7 +623,7 @@ namespace PV3100 {
                 if (dialog.ShowDialog() == DialogResult.OK) {
                     string filename = dialog.FileName;
                     if (filename.Trim().ToUpper().EndsWith("CSV")) {
-                        this.ExportCSV(this.grpList, filename);
+                        this.ExportCSV(this.grdList, filename);
                     }
                 }
             }
@@ -631,7 +631,7 @@ namespace PV3100 {
 
         private void btnListLoad_Click(object sender, EventArgs e) {
             if (this.cbxListFileIndex.SelectedIndex >= 0) {
-                this.grpList.Rows.Clear();
+                this.grdList.Rows.Clear();
                 this.prgList.Visible = true;
                 this.prgList.Refresh();
                 this.prgList.Value = 0;
@@ -649,8 +649,8 @@ namespace PV3100 {
 
         private void btnListDownLoad_Click(object sender, EventArgs e) {
             if (this.cbxListFileIndex.SelectedIndex >= 0) {
-                if (this.grpList.Rows.Count != 0) {
-                    if ((this.grpList.Rows.Count < 1) || (this.grpList.Rows.Count > 100)) {
+                if (this.grdList.Rows.Count != 0) {
+                    if ((this.grdList.Rows.Count < 1) || (this.grdList.Rows.Count > 100)) {
                         MessageBox.Show(this.FlanguageList["ListStepRange"] + "--[1-100]");
                     }
                     else {

@@ -744,7 +744,7 @@ namespace PV3100
             this.grpPowerSystemBeep.ResumeLayout(false);
             this.grpPowerSystemBeep.PerformLayout();
             this.superTabControlPanel5.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.grpList)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.grdList)).EndInit();
             this.panel2.ResumeLayout(false);
             this.panel2.PerformLayout();
             this.grpListRunMode.ResumeLayout(false);

@@ -1010,7 +1010,7 @@ namespace PV3100
 			//
 			// superTabControlPanel5
 			//
-			this.superTabControlPanel5.Controls.Add(this.grpList);
+			this.superTabControlPanel5.Controls.Add(this.grdList);
 			this.superTabControlPanel5.Controls.Add(this.panel2);
 			this.superTabControlPanel5.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.superTabControlPanel5.Location = new System.Drawing.Point(0, 0);
@@ -1019,10 +1019,10 @@ namespace PV3100
 			this.superTabControlPanel5.TabIndex = 0;
 			this.superTabControlPanel5.TabItem = this.tabList;
 			//
-			// grpList
+			// grdList
 			//
-			this.grpList.AllowUserToAddRows = false;
-			this.grpList.AllowUserToResizeRows = false;
+			this.grdList.AllowUserToAddRows = false;
+			this.grdList.AllowUserToResizeRows = false;
 			sliceDataGridViewCellStyle1.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
 			sliceDataGridViewCellStyle1.BackColor = System.Drawing.SystemColors.Control;
 			sliceDataGridViewCellStyle1.Font = new System.Drawing.Font("Calibri", 9F);
@@ -1030,9 +1030,9 @@ namespace PV3100
 			sliceDataGridViewCellStyle1.SelectionBackColor = System.Drawing.SystemColors.Highlight;
 			sliceDataGridViewCellStyle1.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
 			sliceDataGridViewCellStyle1.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
-			this.grpList.ColumnHeadersDefaultCellStyle = sliceDataGridViewCellStyle1;
-			this.grpList.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-			this.grpList.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+			this.grdList.ColumnHeadersDefaultCellStyle = sliceDataGridViewCellStyle1;
+			this.grdList.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+			this.grdList.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
 			this.colListStep,
 			this.colListValue,
 			this.colListSlope,
@@ -1044,17 +1044,17 @@ namespace PV3100
 			sliceDataGridViewCellStyle2.SelectionBackColor = System.Drawing.SystemColors.Highlight;
 			sliceDataGridViewCellStyle2.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
 			sliceDataGridViewCellStyle2.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
-			this.grpList.DefaultCellStyle = sliceDataGridViewCellStyle2;
-			this.grpList.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.grpList.Location = new System.Drawing.Point(0, 0);
-			this.grpList.MultiSelect = false;
-			this.grpList.Name = "grpList";
-			this.grpList.RowHeadersVisible = false;
-			this.grpList.RowHeadersWidth = 50;
-			this.grpList.RowTemplate.Height = 23;
-			this.grpList.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-			this.grpList.Size = new System.Drawing.Size(395, 450);
-			this.grpList.TabIndex = 34;
+			this.grdList.DefaultCellStyle = sliceDataGridViewCellStyle2;
+			this.grdList.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.grdList.Location = new System.Drawing.Point(0, 0);
+			this.grdList.MultiSelect = false;
+			this.grdList.Name = "grdList";
+			this.grdList.RowHeadersVisible = false;
+			this.grdList.RowHeadersWidth = 50;
+			this.grdList.RowTemplate.Height = 23;
+			this.grdList.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+			this.grdList.Size = new System.Drawing.Size(395, 450);
+			this.grdList.TabIndex = 34;
 			//
 			// colListStep
 			//

@@ -192,7 +192,7 @@ namespace PV3100
             this.btnListInsert = new System.Windows.Forms.Button();
             this.btnListDelete = new System.Windows.Forms.Button();
             this.btnListAdd = new System.Windows.Forms.Button();
-            this.grpList = new System.Windows.Forms.DataGridView();
+            this.grdList = new System.Windows.Forms.DataGridView();
             this.grpListEndState = new System.Windows.Forms.GroupBox();
             this.rdbListEndStateLast = new System.Windows.Forms.RadioButton();
             this.rdbListEndStateNormal = new System.Windows.Forms.RadioButton();
@@ -415,7 +415,7 @@ namespace PV3100
             this.grpPowerSystemPowerOn.SuspendLayout();
             this.grpPowerSystemBeep.SuspendLayout();
             this.superTabControlPanel5.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.grpList)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.grdList)).BeginInit();
             this.panel2.SuspendLayout();
             this.grpListRunMode.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.edtListRepeat)).BeginInit();

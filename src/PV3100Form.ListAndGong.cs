@@ -116,58 +116,58 @@ namespace PV3100
                 // A row is only checked when all three cells are non-null, and empty cells are
                 // left alone. A non-numeric cell throws, and the empty catch then stops the pass
                 // for all remaining rows.
-                for (int i = 0; i < grpList.Rows.Count; i++)
+                for (int i = 0; i < grdList.Rows.Count; i++)
                 {
-                    if (grpList.Rows[i].Cells[1].Value != null && grpList.Rows[i].Cells[2].Value != null && grpList.Rows[i].Cells[3].Value != null)
+                    if (grdList.Rows[i].Cells[1].Value != null && grdList.Rows[i].Cells[2].Value != null && grdList.Rows[i].Cells[3].Value != null)
                     {                       
-                        if (grpList.Rows[i].Cells[1].Value.ToString() != "")
+                        if (grdList.Rows[i].Cells[1].Value.ToString() != "")
                         {
                             if (rdbListRunModeCC.Checked)
                             {
                                 // The 0.0001 margin keeps values that are only a rounding step
                                 // past a limit from being rewritten. With a maximum of 60,
                                 // 60.00005 is kept and 60.01 becomes 60.
-                                if (Convert.ToDouble(grpList.Rows[i].Cells[1].Value.ToString()) > FcMaxMinValue.fMaxCurrent + 0.0001)
+                                if (Convert.ToDouble(grdList.Rows[i].Cells[1].Value.ToString()) > FcMaxMinValue.fMaxCurrent + 0.0001)
                                 {
-                                    grpList.Rows[i].Cells[1].Value = FcMaxMinValue.fMaxCurrent.ToString();
+                                    grdList.Rows[i].Cells[1].Value = FcMaxMinValue.fMaxCurrent.ToString();
                                 }
-                                else if (Convert.ToDouble(grpList.Rows[i].Cells[1].Value.ToString()) < FcMaxMinValue.fMinCurrent - 0.0001)
+                                else if (Convert.ToDouble(grdList.Rows[i].Cells[1].Value.ToString()) < FcMaxMinValue.fMinCurrent - 0.0001)
                                 {
-                                    grpList.Rows[i].Cells[1].Value = FcMaxMinValue.fMinCurrent.ToString();
+                                    grdList.Rows[i].Cells[1].Value = FcMaxMinValue.fMinCurrent.ToString();
                                 }
                             }
                             else
                             {
-                                if (Convert.ToDouble(grpList.Rows[i].Cells[1].Value.ToString()) > FcMaxMinValue.fMaxVoltage + 0.0001)
+                                if (Convert.ToDouble(grdList.Rows[i].Cells[1].Value.ToString()) > FcMaxMinValue.fMaxVoltage + 0.0001)
                                 {
-                                    grpList.Rows[i].Cells[1].Value = FcMaxMinValue.fMaxVoltage.ToString();
+                                    grdList.Rows[i].Cells[1].Value = FcMaxMinValue.fMaxVoltage.ToString();
                                 }
-                                else if (Convert.ToDouble(grpList.Rows[i].Cells[1].Value.ToString()) < FcMaxMinValue.fMinVoltage - 0.0001)
+                                else if (Convert.ToDouble(grdList.Rows[i].Cells[1].Value.ToString()) < FcMaxMinValue.fMinVoltage - 0.0001)
                                 {
-                                    grpList.Rows[i].Cells[1].Value = FcMaxMinValue.fMinVoltage.ToString();
+                                    grdList.Rows[i].Cells[1].Value = FcMaxMinValue.fMinVoltage.ToString();
                                 }
                             }
                         }
-                        if (grpList.Rows[i].Cells[2].Value.ToString() != "")
+                        if (grdList.Rows[i].Cells[2].Value.ToString() != "")
                         {
-                            if (Convert.ToDouble(grpList.Rows[i].Cells[2].Value.ToString()) > FcMaxMinValue.fListSlopeMax + 0.0001)
+                            if (Convert.ToDouble(grdList.Rows[i].Cells[2].Value.ToString()) > FcMaxMinValue.fListSlopeMax + 0.0001)
                             {
-                                grpList.Rows[i].Cells[2].Value = FcMaxMinValue.fListSlopeMax.ToString();;
+                                grdList.Rows[i].Cells[2].Value = FcMaxMinValue.fListSlopeMax.ToString();;
                             }
-                            else if (Convert.ToDouble(grpList.Rows[i].Cells[2].Value.ToString()) < FcMaxMinValue.fListSlopeMin - 0.0001)
+                            else if (Convert.ToDouble(grdList.Rows[i].Cells[2].Value.ToString()) < FcMaxMinValue.fListSlopeMin - 0.0001)
                             {
-                                grpList.Rows[i].Cells[2].Value = FcMaxMinValue.fListSlopeMin.ToString();;
+                                grdList.Rows[i].Cells[2].Value = FcMaxMinValue.fListSlopeMin.ToString();;
                             }
                         }
-                        if (grpList.Rows[i].Cells[3].Value.ToString() != "")
+                        if (grdList.Rows[i].Cells[3].Value.ToString() != "")
                         {
-                            if (Convert.ToDouble(grpList.Rows[i].Cells[3].Value.ToString()) > FcMaxMinValue.fListWidthMax + 0.0001)
+                            if (Convert.ToDouble(grdList.Rows[i].Cells[3].Value.ToString()) > FcMaxMinValue.fListWidthMax + 0.0001)
                             {
-                                grpList.Rows[i].Cells[3].Value = FcMaxMinValue.fListWidthMax.ToString();;
+                                grdList.Rows[i].Cells[3].Value = FcMaxMinValue.fListWidthMax.ToString();;
                             }
-                            else if (Convert.ToDouble(grpList.Rows[i].Cells[3].Value.ToString()) < FcMaxMinValue.fListWidthMin - 0.0001)
+                            else if (Convert.ToDouble(grdList.Rows[i].Cells[3].Value.ToString()) < FcMaxMinValue.fListWidthMin - 0.0001)
                             {
-                                grpList.Rows[i].Cells[3].Value = FcMaxMinValue.fListWidthMin.ToString();;
+                                grdList.Rows[i].Cells[3].Value = FcMaxMinValue.fListWidthMin.ToString();;
                             }
                         }
                     }                      
@@ -259,7 +259,7 @@ namespace PV3100
                 for (int i = 1; i <= iStepCount; i++)
                 {
                     prgList.Value = i;
-                    int index = grpList.Rows.Add();
+                    int index = grdList.Rows.Add();
                     if (rdbListRunModeCV.Checked)
                     {                        
                         Array.Clear(bArr, 0, bArr.Length);
@@ -272,7 +272,7 @@ namespace PV3100
                         // Replies use '.', so it is swapped for the local decimal separator to
                         // match cells the user types. SetListData swaps it back before uploading.
                         strCMDOut1 = strCMDOut1.Replace(".", FsDecimalPoint);                       
-                        grpList.Rows[index].Cells[1].Value = strCMDOut1;
+                        grdList.Rows[index].Cells[1].Value = strCMDOut1;
                     }
                     else
                     {
@@ -284,7 +284,7 @@ namespace PV3100
                         strResult = System.Text.Encoding.Default.GetString(bArr, 0, 255);
                         strCMDOut1 = strResult.Trim(new char[] { (char)(0) }).Trim();
                         strCMDOut1 = strCMDOut1.Replace(".", FsDecimalPoint);                       
-                        grpList.Rows[index].Cells[1].Value = strCMDOut1;
+                        grdList.Rows[index].Cells[1].Value = strCMDOut1;
                     }
                     Array.Clear(bArr, 0, bArr.Length);
                     if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "CHAN " + FsChannelNumber + ";:LIST:STEP:SLEW? " + i.ToString(), bArr) == 0)
@@ -294,7 +294,7 @@ namespace PV3100
                     strResult = System.Text.Encoding.Default.GetString(bArr, 0, 255);
                     strCMDOut1 = strResult.Trim(new char[] { (char)(0) }).Trim();
                     strCMDOut1 = strCMDOut1.Replace(".", FsDecimalPoint);                   
-                    grpList.Rows[index].Cells[2].Value = strCMDOut1;
+                    grdList.Rows[index].Cells[2].Value = strCMDOut1;
                     Array.Clear(bArr, 0, bArr.Length);
                     if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "CHAN " + FsChannelNumber + ";:LIST:STEP:WIDT? " + i.ToString(), bArr) == 0)
                     {
@@ -303,7 +303,7 @@ namespace PV3100
                     strResult = System.Text.Encoding.Default.GetString(bArr, 0, 255);
                     strCMDOut1 = strResult.Trim(new char[] { (char)(0) }).Trim();
                     strCMDOut1 = strCMDOut1.Replace(".", FsDecimalPoint);                    
-                    grpList.Rows[index].Cells[3].Value = strCMDOut1;                  
+                    grdList.Rows[index].Cells[3].Value = strCMDOut1;                  
                 }
                 // After renumbering, the recalled values are clamped to the ranges of the mode
                 // that was just read.
@@ -343,7 +343,7 @@ namespace PV3100
                 return;
             }
             lblListRunCount.Text = lstData.iCurrentLoop.ToString();
-            if (lstData.iCurrentStep <= grpList.RowCount)
+            if (lstData.iCurrentStep <= grdList.RowCount)
             {
                 try
                 {
@@ -353,12 +353,12 @@ namespace PV3100
                     {
                         return;
                     }
-                    if (grpList.Rows[lstData.iCurrentStep - 1] == null)
+                    if (grdList.Rows[lstData.iCurrentStep - 1] == null)
                     {
                         return;
                     }
-                    grpList.Rows[lstData.iCurrentStep - 1].Selected = true;
-                    grpList.FirstDisplayedScrollingRowIndex = lstData.iCurrentStep - 1;
+                    grdList.Rows[lstData.iCurrentStep - 1].Selected = true;
+                    grdList.FirstDisplayedScrollingRowIndex = lstData.iCurrentStep - 1;
                 }
                 catch
                 {
@@ -578,7 +578,7 @@ namespace PV3100
         /// </summary>
         private void SetListStepCount()
         {
-            int iStepCount = grpList.Rows.Count;
+            int iStepCount = grdList.Rows.Count;
             try
             {
                 GlobalVariable.LockSession.WaitOne();
@@ -596,9 +596,9 @@ namespace PV3100
         /// </summary>
         private void SetListData()
         {
-            prgList.Maximum = grpList.RowCount;
+            prgList.Maximum = grdList.RowCount;
             prgList.Value=0;
-            for (int i = 1; i <= grpList.RowCount; i++)
+            for (int i = 1; i <= grdList.RowCount; i++)
             {
                 try
                 {
@@ -606,7 +606,7 @@ namespace PV3100
                     // The lock is taken per row, not for the whole upload, so the poller and other
                     // commands are not held off for the full list.
                     GlobalVariable.LockSession.WaitOne();
-                    string strValue = grpList.Rows[i - 1].Cells[1].Value.ToString();
+                    string strValue = grdList.Rows[i - 1].Cells[1].Value.ToString();
                     // The local decimal separator is turned back into '.' for the instrument.
                     strValue = strValue.Replace(FsDecimalPoint, ".");
                     if (rdbListRunModeCV.Checked)
@@ -619,11 +619,11 @@ namespace PV3100
                     }
                     // A short pause between writes gives the instrument time to take each command.
                     DelayMS(10);
-                    strValue = grpList.Rows[i-1].Cells[2].Value.ToString();
+                    strValue = grdList.Rows[i-1].Cells[2].Value.ToString();
                     strValue = strValue.Replace(FsDecimalPoint, ".");
                     IteVirtualLayerClass.IteDC_WriteCmd(FiHardwareAddr, "CHAN " + FsChannelNumber + ";:LIST:STEP:SLEW " + i.ToString() + "," + strValue);
                     DelayMS(10);
-                    strValue = grpList.Rows[i-1].Cells[3].Value.ToString();
+                    strValue = grdList.Rows[i-1].Cells[3].Value.ToString();
                     strValue = strValue.Replace(FsDecimalPoint, ".");
                     IteVirtualLayerClass.IteDC_WriteCmd(FiHardwareAddr, "CHAN " + FsChannelNumber + ";:LIST:STEP:WIDT " + i.ToString() + "," + strValue);
                     DelayMS(10);

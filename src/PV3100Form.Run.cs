@@ -308,20 +308,20 @@ namespace PV3100
         #region List
         private void ListAddRow()
         {
-            int iRow = grpList.Rows.Add();
+            int iRow = grdList.Rows.Add();
             if (rdbListRunModeCC.Checked)
-                grpList.Rows[iRow].Cells[1].Value = FcMaxMinValue.fMaxCurrent;
+                grdList.Rows[iRow].Cells[1].Value = FcMaxMinValue.fMaxCurrent;
             else
-                grpList.Rows[iRow].Cells[1].Value = FcMaxMinValue.fMinCurrent;
-            grpList.Rows[iRow].Cells[2].Value = FcMaxMinValue.fListSlopeMax;
-            grpList.Rows[iRow].Cells[3].Value = FcMaxMinValue.fListWidthMax;
+                grdList.Rows[iRow].Cells[1].Value = FcMaxMinValue.fMinCurrent;
+            grdList.Rows[iRow].Cells[2].Value = FcMaxMinValue.fListSlopeMax;
+            grdList.Rows[iRow].Cells[3].Value = FcMaxMinValue.fListWidthMax;
         }
 
         private void SortList()
         {
-            for (int i = 1; i <= grpList.Rows.Count; i++)
+            for (int i = 1; i <= grdList.Rows.Count; i++)
             {
-                grpList.Rows[i - 1].Cells[0].Value = i.ToString();
+                grdList.Rows[i - 1].Cells[0].Value = i.ToString();
             }
         }
 

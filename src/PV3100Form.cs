@@ -207,7 +207,7 @@ namespace PV3100 {
         private System.Windows.Forms.Button btnListInsert;
         private System.Windows.Forms.Button btnListDelete;
         private System.Windows.Forms.Button btnListAdd;
-        private System.Windows.Forms.DataGridView grpList;
+        private System.Windows.Forms.DataGridView grdList;
         private System.Windows.Forms.GroupBox grpListEndState;
         private System.Windows.Forms.RadioButton rdbListEndStateLast;
         private System.Windows.Forms.RadioButton rdbListEndStateNormal;

@@ -15,13 +15,13 @@ namespace PV3100.Tests
             using (TestForm t = new TestForm())
             {
                 t.GoOnLine();
-                DataGridView grpList = t.Get<DataGridView>("grpList");
+                DataGridView grdList = t.Get<DataGridView>("grdList");
                 foreach (double fValue in new double[] { 5, 10, 2 })
                 {
                     t.Click("btnListAdd_Click");
-                    grpList.Rows[grpList.RowCount - 1].Cells[1].Value = fValue;
-                    grpList.Rows[grpList.RowCount - 1].Cells[2].Value = 0.1;
-                    grpList.Rows[grpList.RowCount - 1].Cells[3].Value = 0.5;
+                    grdList.Rows[grdList.RowCount - 1].Cells[1].Value = fValue;
+                    grdList.Rows[grdList.RowCount - 1].Cells[2].Value = 0.1;
+                    grdList.Rows[grdList.RowCount - 1].Cells[3].Value = 0.5;
                 }
                 t.Get<AxiIntegerOutputX>("edtListRepeat").Value = 2;
                 t.Get<RadioButton>("rdbListEndStateLast").Checked = true;
@@ -29,13 +29,13 @@ namespace PV3100.Tests
                 t.Click("btnListDownLoad_Click");
                 Assert.Equal(t.Form.FlanguageList["DownLoadFinished"], t.Messages.Last());
 
-                grpList.Rows.Clear();
+                grdList.Rows.Clear();
                 t.Get<AxiIntegerOutputX>("edtListRepeat").Value = 1;
                 t.Get<RadioButton>("rdbListEndStateNormal").Checked = true;
                 TestForm.Send("LIST:STEP:COUN 1");
                 t.Click("btnListLoad_Click");
                 Assert.Equal(t.Form.FlanguageList["LoadFinished"], t.Messages.Last());
-                Assert.Equal(new[] { "1|5|0.1|0.5", "2|10|0.1|0.5", "3|2|0.1|0.5" }, grpList.Rows.Cast<DataGridViewRow>()
+                Assert.Equal(new[] { "1|5|0.1|0.5", "2|10|0.1|0.5", "3|2|0.1|0.5" }, grdList.Rows.Cast<DataGridViewRow>()
                     .Select(row => string.Join("|", row.Cells.Cast<DataGridViewCell>().Select(cell => System.Convert.ToDouble(cell.Value)))));
                 Assert.Equal(2, t.Get<AxiIntegerOutputX>("edtListRepeat").Value);
                 Assert.True(t.Get<RadioButton>("rdbListEndStateLast").Checked);
@@ -79,8 +79,8 @@ namespace PV3100.Tests
                 t.GoOnLine();
                 for (int i = 0; i < 101; i++)
                     t.Click("btnListAdd_Click");
-                Assert.Equal(100, t.Get<DataGridView>("grpList").RowCount);
-                Assert.Equal("100", t.Get<DataGridView>("grpList").Rows[99].Cells[0].Value);
+                Assert.Equal(100, t.Get<DataGridView>("grdList").RowCount);
+                Assert.Equal("100", t.Get<DataGridView>("grdList").Rows[99].Cells[0].Value);
                 Assert.StartsWith(t.Form.FlanguageList["ListStepRange"], t.Messages.Single());
             }
         }
@@ -92,11 +92,11 @@ namespace PV3100.Tests
             {
                 t.GoOnLine();
                 t.Click("btnListAdd_Click");
-                DataGridView grpList = t.Get<DataGridView>("grpList");
-                grpList.Rows[0].Cells[1].Value = 50;
+                DataGridView grdList = t.Get<DataGridView>("grdList");
+                grdList.Rows[0].Cells[1].Value = 50;
                 t.Get<RadioButton>("rdbListRunModeCC").Checked = true;
                 t.Click("rdbListRunModeCC_Click");
-                Assert.Equal(10, System.Convert.ToDouble(grpList.Rows[0].Cells[1].Value));
+                Assert.Equal(10, System.Convert.ToDouble(grdList.Rows[0].Cells[1].Value));
             }
         }
     }
