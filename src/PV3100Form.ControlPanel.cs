@@ -44,14 +44,14 @@ namespace PV3100 {
                 else {
                     this.btnScanRun.ColorTable = eButtonColor.Orange;
                     this.btnScanRun.Text = this.FlanguageList["Stop"];
-                    this.SetScanRunFormStatue(true);
+                    this.SetScanRunFormStatus(true);
                     this.OpenOutput();
                     // A new scan thread is only started when none exists, so repeated clicks
                     // cannot start two sweeps.
                     if (this.FScanThread == null) {
-                        CScanThreadParmat parameter = new CScanThreadParmat();
+                        CScanThreadParam parameter = new CScanThreadParam();
                         // Each field is parsed only when its cell is non-empty; empty cells leave
-                        // the CScanThreadParmat defaults in place.
+                        // the CScanThreadParam defaults in place.
                         if (this.grdScan.CurrentRow.Cells[0].Value.ToString() != "") {
                             // Any mode text other than "V" is run as a current sweep (iMode 1).
                             if (this.grdScan.CurrentRow.Cells[0].Value.ToString() == "V") {
@@ -248,7 +248,7 @@ namespace PV3100 {
                 else {
                     this.btnGONGRun.ColorTable = eButtonColor.Orange;
                     this.btnGONGRun.Text = this.FlanguageList["Stop"];
-                    this.SetGoNGRunFormStatue(true);
+                    this.SetGoNGRunFormStatus(true);
                     this.OpenOutput();
                     if (this.FGONGThread == null) {
                         this.FGONGThread = new Thread(new ParameterizedThreadStart(this.GoNGThread));
@@ -703,7 +703,7 @@ namespace PV3100 {
                 this.btnBatteryRun.Text = this.FlanguageList["Stop"];
                 this.FbRunBattery = true;
                 this.timerBattery.Enabled = true;
-                this.SetBatteryRunFormStatue(true);
+                this.SetBatteryRunFormStatus(true);
                 // Charge parameters are written before the battery mode is set and the output is
                 // switched on.
                 this.SetChargerParameter();

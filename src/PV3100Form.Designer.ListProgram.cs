@@ -616,14 +616,14 @@ namespace PV3100
             this.panel7.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.knobSetVValue)).EndInit();
             this.panPlotV.ResumeLayout(false);
-            this.panKnokSetValue.ResumeLayout(false);
-            this.panKnokSetAValue.ResumeLayout(false);
+            this.panKnobSetValue.ResumeLayout(false);
+            this.panKnobSetAValue.ResumeLayout(false);
             this.panel12.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.knobSetAValue)).EndInit();
             this.panel10.ResumeLayout(false);
             this.panel10.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.edtMeasureA)).EndInit();
-            this.panKnokSetVValue.ResumeLayout(false);
+            this.panKnobSetVValue.ResumeLayout(false);
             this.panel5.ResumeLayout(false);
             this.panel5.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.edtMeasurePower)).EndInit();
@@ -633,8 +633,8 @@ namespace PV3100
             ((System.ComponentModel.ISupportInitialize)(this.pltCurrent)).EndInit();
             this.panel4.ResumeLayout(false);
             this.panelGeneralSet.ResumeLayout(false);
-            this.panSetStatues.ResumeLayout(false);
-            this.panSetStatues.PerformLayout();
+            this.panSetStatus.ResumeLayout(false);
+            this.panSetStatus.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.ledPS)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.ledSRvs)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.ledBattery)).EndInit();

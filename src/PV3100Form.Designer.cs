@@ -15,15 +15,15 @@ namespace PV3100
             this.panel7 = new System.Windows.Forms.Panel();
             this.knobSetVValue = new AxisAnalogLibrary.AxiKnobX();
             this.panPlotV = new System.Windows.Forms.Panel();
-            this.panKnokSetValue = new System.Windows.Forms.Panel();
-            this.panKnokSetAValue = new System.Windows.Forms.Panel();
+            this.panKnobSetValue = new System.Windows.Forms.Panel();
+            this.panKnobSetAValue = new System.Windows.Forms.Panel();
             this.panel12 = new System.Windows.Forms.Panel();
             this.knobSetAValue = new AxisAnalogLibrary.AxiKnobX();
             this.panel10 = new System.Windows.Forms.Panel();
             this.lblCurrent = new System.Windows.Forms.Label();
             this.lblMeasureA = new System.Windows.Forms.Label();
             this.edtMeasureA = new AxisAnalogLibrary.AxiSevenSegmentAnalogX();
-            this.panKnokSetVValue = new System.Windows.Forms.Panel();
+            this.panKnobSetVValue = new System.Windows.Forms.Panel();
             this.panel5 = new System.Windows.Forms.Panel();
             this.lblVoltage = new System.Windows.Forms.Label();
             this.lblMeasureV = new System.Windows.Forms.Label();
@@ -33,7 +33,7 @@ namespace PV3100
             this.pltCurrent = new AxiPlotLibrary.AxiPlotX();
             this.panel4 = new System.Windows.Forms.Panel();
             this.panelGeneralSet = new System.Windows.Forms.Panel();
-            this.panSetStatues = new System.Windows.Forms.Panel();
+            this.panSetStatus = new System.Windows.Forms.Panel();
             this.ledList = new AxisDigitalLibrary.AxiLedRectangleX();
             this.lblList = new System.Windows.Forms.Label();
             this.ledOP = new AxisDigitalLibrary.AxiLedRectangleX();
@@ -307,13 +307,13 @@ namespace PV3100
             this.panel7.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.knobSetVValue)).BeginInit();
             this.panPlotV.SuspendLayout();
-            this.panKnokSetValue.SuspendLayout();
-            this.panKnokSetAValue.SuspendLayout();
+            this.panKnobSetValue.SuspendLayout();
+            this.panKnobSetAValue.SuspendLayout();
             this.panel12.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.knobSetAValue)).BeginInit();
             this.panel10.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.edtMeasureA)).BeginInit();
-            this.panKnokSetVValue.SuspendLayout();
+            this.panKnobSetVValue.SuspendLayout();
             this.panel5.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.edtMeasurePower)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.edtMeasureV)).BeginInit();
@@ -322,7 +322,7 @@ namespace PV3100
             ((System.ComponentModel.ISupportInitialize)(this.pltCurrent)).BeginInit();
             this.panel4.SuspendLayout();
             this.panelGeneralSet.SuspendLayout();
-            this.panSetStatues.SuspendLayout();
+            this.panSetStatus.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.ledPS)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.ledSRvs)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.ledBattery)).BeginInit();
@@ -432,51 +432,51 @@ namespace PV3100
             // panelGeneralSet
             // 
             this.panelGeneralSet.Controls.Add(this.panel4);
-            this.panelGeneralSet.Controls.Add(this.panSetStatues);
+            this.panelGeneralSet.Controls.Add(this.panSetStatus);
             this.panelGeneralSet.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panelGeneralSet.Location = new System.Drawing.Point(0, 41);
             this.panelGeneralSet.Name = "panelGeneralSet";
             this.panelGeneralSet.Size = new System.Drawing.Size(876, 597);
             this.panelGeneralSet.TabIndex = 11;
             // 
-            // panSetStatues
+            // panSetStatus
             // 
-            this.panSetStatues.Controls.Add(this.ledOV);
-            this.panSetStatues.Controls.Add(this.lblOV);
-            this.panSetStatues.Controls.Add(this.ledOT);
-            this.panSetStatues.Controls.Add(this.lblOT);
-            this.panSetStatues.Controls.Add(this.ledCV);
-            this.panSetStatues.Controls.Add(this.lblCV);
-            this.panSetStatues.Controls.Add(this.ledCC);
-            this.panSetStatues.Controls.Add(this.lblCC);
-            this.panSetStatues.Controls.Add(this.ledOC);
-            this.panSetStatues.Controls.Add(this.lblOC);
-            this.panSetStatues.Controls.Add(this.ledOP);
-            this.panSetStatues.Controls.Add(this.lblOP);
-            this.panSetStatues.Controls.Add(this.ledList);
-            this.panSetStatues.Controls.Add(this.lblList);
-            this.panSetStatues.Controls.Add(this.ledUV);
-            this.panSetStatues.Controls.Add(this.lblUV);
-            this.panSetStatues.Controls.Add(this.ledUC);
-            this.panSetStatues.Controls.Add(this.lblUC);
-            this.panSetStatues.Controls.Add(this.ledLINE);
-            this.panSetStatues.Controls.Add(this.lblLINE);
-            this.panSetStatues.Controls.Add(this.ledRvs);
-            this.panSetStatues.Controls.Add(this.lblRvs);
-            this.panSetStatues.Controls.Add(this.ledBattery);
-            this.panSetStatues.Controls.Add(this.lblBattery);
-            this.panSetStatues.Controls.Add(this.ledSRvs);
-            this.panSetStatues.Controls.Add(this.lblSRvs);
-            this.panSetStatues.Controls.Add(this.ledPS);
-            this.panSetStatues.Controls.Add(this.lblPS);
-            this.panSetStatues.Controls.Add(this.lblOutputOff);
-            this.panSetStatues.Controls.Add(this.switchOutputOnOff);
-            this.panSetStatues.Controls.Add(this.lblOutputOn);
-            this.panSetStatues.Dock = System.Windows.Forms.DockStyle.Top;
-            this.panSetStatues.Location = new System.Drawing.Point(0, 0);
-            this.panSetStatues.Name = "panSetStatues";
-            this.panSetStatues.Size = new System.Drawing.Size(876, 52);
-            this.panSetStatues.TabIndex = 0;
+            this.panSetStatus.Controls.Add(this.ledOV);
+            this.panSetStatus.Controls.Add(this.lblOV);
+            this.panSetStatus.Controls.Add(this.ledOT);
+            this.panSetStatus.Controls.Add(this.lblOT);
+            this.panSetStatus.Controls.Add(this.ledCV);
+            this.panSetStatus.Controls.Add(this.lblCV);
+            this.panSetStatus.Controls.Add(this.ledCC);
+            this.panSetStatus.Controls.Add(this.lblCC);
+            this.panSetStatus.Controls.Add(this.ledOC);
+            this.panSetStatus.Controls.Add(this.lblOC);
+            this.panSetStatus.Controls.Add(this.ledOP);
+            this.panSetStatus.Controls.Add(this.lblOP);
+            this.panSetStatus.Controls.Add(this.ledList);
+            this.panSetStatus.Controls.Add(this.lblList);
+            this.panSetStatus.Controls.Add(this.ledUV);
+            this.panSetStatus.Controls.Add(this.lblUV);
+            this.panSetStatus.Controls.Add(this.ledUC);
+            this.panSetStatus.Controls.Add(this.lblUC);
+            this.panSetStatus.Controls.Add(this.ledLINE);
+            this.panSetStatus.Controls.Add(this.lblLINE);
+            this.panSetStatus.Controls.Add(this.ledRvs);
+            this.panSetStatus.Controls.Add(this.lblRvs);
+            this.panSetStatus.Controls.Add(this.ledBattery);
+            this.panSetStatus.Controls.Add(this.lblBattery);
+            this.panSetStatus.Controls.Add(this.ledSRvs);
+            this.panSetStatus.Controls.Add(this.lblSRvs);
+            this.panSetStatus.Controls.Add(this.ledPS);
+            this.panSetStatus.Controls.Add(this.lblPS);
+            this.panSetStatus.Controls.Add(this.lblOutputOff);
+            this.panSetStatus.Controls.Add(this.switchOutputOnOff);
+            this.panSetStatus.Controls.Add(this.lblOutputOn);
+            this.panSetStatus.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panSetStatus.Location = new System.Drawing.Point(0, 0);
+            this.panSetStatus.Name = "panSetStatus";
+            this.panSetStatus.Size = new System.Drawing.Size(876, 52);
+            this.panSetStatus.TabIndex = 0;
             // 
             // ledOV
             // 
@@ -742,7 +742,7 @@ namespace PV3100
             // panel6
             // 
             this.panel6.Controls.Add(this.panPlotV);
-            this.panel6.Controls.Add(this.panKnokSetValue);
+            this.panel6.Controls.Add(this.panKnobSetValue);
             this.panel6.Controls.Add(this.panel5);
             this.panel6.Dock = System.Windows.Forms.DockStyle.Top;
             this.panel6.Location = new System.Drawing.Point(0, 0);
@@ -750,23 +750,23 @@ namespace PV3100
             this.panel6.Size = new System.Drawing.Size(876, 272);
             this.panel6.TabIndex = 0;
             // 
-            // panKnokSetValue
+            // panKnobSetValue
             // 
-            this.panKnokSetValue.Controls.Add(this.panKnokSetVValue);
-            this.panKnokSetValue.Dock = System.Windows.Forms.DockStyle.Left;
-            this.panKnokSetValue.Location = new System.Drawing.Point(230, 0);
-            this.panKnokSetValue.Name = "panKnokSetValue";
-            this.panKnokSetValue.Size = new System.Drawing.Size(180, 272);
-            this.panKnokSetValue.TabIndex = 1;
+            this.panKnobSetValue.Controls.Add(this.panKnobSetVValue);
+            this.panKnobSetValue.Dock = System.Windows.Forms.DockStyle.Left;
+            this.panKnobSetValue.Location = new System.Drawing.Point(230, 0);
+            this.panKnobSetValue.Name = "panKnobSetValue";
+            this.panKnobSetValue.Size = new System.Drawing.Size(180, 272);
+            this.panKnobSetValue.TabIndex = 1;
             // 
-            // panKnokSetVValue
+            // panKnobSetVValue
             // 
-            this.panKnokSetVValue.Controls.Add(this.knobSetVValue);
-            this.panKnokSetVValue.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.panKnokSetVValue.Location = new System.Drawing.Point(0, 0);
-            this.panKnokSetVValue.Name = "panKnokSetVValue";
-            this.panKnokSetVValue.Size = new System.Drawing.Size(180, 272);
-            this.panKnokSetVValue.TabIndex = 0;
+            this.panKnobSetVValue.Controls.Add(this.knobSetVValue);
+            this.panKnobSetVValue.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panKnobSetVValue.Location = new System.Drawing.Point(0, 0);
+            this.panKnobSetVValue.Name = "panKnobSetVValue";
+            this.panKnobSetVValue.Size = new System.Drawing.Size(180, 272);
+            this.panKnobSetVValue.TabIndex = 0;
             // 
             // knobSetVValue
             // 
@@ -875,21 +875,21 @@ namespace PV3100
             // 
             // panel12
             // 
-            this.panel12.Controls.Add(this.panKnokSetAValue);
+            this.panel12.Controls.Add(this.panKnobSetAValue);
             this.panel12.Dock = System.Windows.Forms.DockStyle.Left;
             this.panel12.Location = new System.Drawing.Point(230, 0);
             this.panel12.Name = "panel12";
             this.panel12.Size = new System.Drawing.Size(180, 272);
             this.panel12.TabIndex = 1;
             // 
-            // panKnokSetAValue
+            // panKnobSetAValue
             // 
-            this.panKnokSetAValue.Controls.Add(this.knobSetAValue);
-            this.panKnokSetAValue.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.panKnokSetAValue.Location = new System.Drawing.Point(0, 0);
-            this.panKnokSetAValue.Name = "panKnokSetAValue";
-            this.panKnokSetAValue.Size = new System.Drawing.Size(180, 272);
-            this.panKnokSetAValue.TabIndex = 0;
+            this.panKnobSetAValue.Controls.Add(this.knobSetAValue);
+            this.panKnobSetAValue.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panKnobSetAValue.Location = new System.Drawing.Point(0, 0);
+            this.panKnobSetAValue.Name = "panKnobSetAValue";
+            this.panKnobSetAValue.Size = new System.Drawing.Size(180, 272);
+            this.panKnobSetAValue.TabIndex = 0;
             // 
             // knobSetAValue
             // 

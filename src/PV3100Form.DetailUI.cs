@@ -21,8 +21,8 @@ namespace PV3100
         {
             // The Leave handler is removed before it is added, so it stays subscribed once.
             ComboBox comboBox = sender as ComboBox;
-            comboBox.Leave -= new EventHandler(GoNGModeCombox_Leave);
-            comboBox.Leave += new EventHandler(GoNGModeCombox_Leave);
+            comboBox.Leave -= new EventHandler(GoNGModeComboBox_Leave);
+            comboBox.Leave += new EventHandler(GoNGModeComboBox_Leave);
             try
             {
                 if (comboBox.SelectedItem != null)
@@ -101,10 +101,10 @@ namespace PV3100
                     grdGONG.Rows[iRow].Cells[3].Value = edtMeasureA.Value;
                 // When sMode is neither "V" nor "I", the cell keeps whatever it held before and
                 // that old value is judged.
-                double fMeaureValue = Convert.ToDouble(grdGONG.Rows[iRow].Cells[3].Value);
+                double fMeasureValue = Convert.ToDouble(grdGONG.Rows[iRow].Cells[3].Value);
                 double fMaxValue = Convert.ToDouble(grdGONG.Rows[iRow].Cells[5].Value);
                 double fMinValue = Convert.ToDouble(grdGONG.Rows[iRow].Cells[6].Value);
-                if(fMeaureValue>=fMinValue && fMeaureValue<=fMaxValue)
+                if(fMeasureValue>=fMinValue && fMeasureValue<=fMaxValue)
                     grdGONG.Rows[iRow].Cells[8].Value = FlanguageList["PASS"];
                 else
                     grdGONG.Rows[iRow].Cells[8].Value = FlanguageList["NOPASS"];
@@ -126,7 +126,7 @@ namespace PV3100
         {
             btnGONGRun.ColorTable = eButtonColor.Blue;
             btnGONGRun.Text = FlanguageList["Run"];
-            SetGoNGRunFormStatue(false);
+            SetGoNGRunFormStatus(false);
 
             FGONGThread = null;
             CloseOutput();
@@ -321,7 +321,7 @@ namespace PV3100
             return true;
         }
 
-        public void DetelteTableName(string sTableName)
+        public void DeleteTableName(string sTableName)
         {
             try
             {
@@ -365,7 +365,7 @@ namespace PV3100
                     {
                         if (MessageBox.Show(FlanguageList["tablealreadyexists"], FlanguageList["Overwritten"], MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                         {
-                            DetelteTableName(FsBatteryTableName);
+                            DeleteTableName(FsBatteryTableName);
                             return CreateTable(FsBatteryTableName, sql);
                         }
                     }
@@ -452,7 +452,7 @@ namespace PV3100
               FcnDatabaseLink.Close();
 
         }
-        private void SetBatteryRunFormStatue(Boolean bRun)
+        private void SetBatteryRunFormStatus(Boolean bRun)
         {
             grpHotKey.Enabled = !bRun;
             btnScanRun.Enabled = !bRun;
@@ -480,7 +480,7 @@ namespace PV3100
                 btnBatteryRun.Text = FlanguageList["Run"];
                 FbRunBattery = false;
                 timerBattery.Enabled = false;
-                SetBatteryRunFormStatue(false);
+                SetBatteryRunFormStatus(false);
                 StopDataSave();
             }
             catch

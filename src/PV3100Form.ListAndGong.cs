@@ -454,7 +454,7 @@ namespace PV3100
             {
                 if (this.InvokeRequired)
                 {
-                    UpdateCommnuicationError d = new UpdateCommnuicationError(updateCommnuicationError);
+                    UpdateCommunicationError d = new UpdateCommunicationError(updateCommunicationError);
                     // BeginInvoke lets this thread exit without waiting for the error handler on
                     // the UI thread.
                     this.BeginInvoke(d);
@@ -479,7 +479,7 @@ namespace PV3100
         /// Locks out every other mode and the list editing controls while a list runs, so the grid
         /// cannot change under the poller.
         /// </summary>
-        private void SetListRunFormStatue(bool bRun)
+        private void SetListRunFormStatus(bool bRun)
         {
             grpHotKey.Enabled = !bRun;
             btnScanRun.Enabled = !bRun;
@@ -674,7 +674,7 @@ namespace PV3100
                 GlobalVariable.LockSession.Set();
             }
             CloseListThread();
-            SetListRunFormStatue(false);
+            SetListRunFormStatus(false);
             CloseOutput();
         }
 
@@ -717,7 +717,7 @@ namespace PV3100
                 FListThread.Priority = ThreadPriority.Lowest;
                 FListThread.Start();
             }
-            SetListRunFormStatue(true);
+            SetListRunFormStatus(true);
         }
 
         /// <summary>
@@ -775,7 +775,7 @@ namespace PV3100
             }
         }
 
-        private void SetGoNGRunFormStatue(bool bRun)
+        private void SetGoNGRunFormStatus(bool bRun)
         {
             grpHotKey.Enabled = !bRun;
             btnScanRun.Enabled = !bRun;
@@ -946,7 +946,7 @@ namespace PV3100
         /// Detaches the mode handler when the editing combo box loses focus, so a reused editor
         /// does not fire it for another row.
         /// </summary>
-        public void GoNGModeCombox_Leave(object sender, System.EventArgs e)
+        public void GoNGModeComboBox_Leave(object sender, System.EventArgs e)
         {
             ComboBox cbo = sender as ComboBox;
             cbo.SelectedIndexChanged -= new EventHandler(GoNGModeComboBox_SelectedIndexChanged);

@@ -971,7 +971,7 @@ namespace PV3100
                         // state matches the Stop caption.
                         FbRunBattery = true;
                         timerBattery.Enabled = true;
-                        SetBatteryRunFormStatue(true);
+                        SetBatteryRunFormStatus(true);
 
                         // The control panel is moved to tab index 3 so the running charge is in
                         // view.
@@ -1036,7 +1036,7 @@ namespace PV3100
                     {
                         this.btnListTrig.ColorTable = eButtonColor.OrangeWithBackground;
                         this.btnListTrig.Text = FlanguageList["Stop"];
-                        SetListRunFormStatue(true);
+                        SetListRunFormStatus(true);
 
                         // The control panel is moved to tab index 4. When both a charge and a list
                         // are running, this later assignment wins.

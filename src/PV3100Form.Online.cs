@@ -149,7 +149,7 @@ namespace PV3100
                 {
                     try
                     {
-                        this.BeginInvoke(new UpdateCommnuicationError(updateCommnuicationError));
+                        this.BeginInvoke(new UpdateCommunicationError(updateCommunicationError));
                     }
                     catch
                     {
@@ -213,7 +213,7 @@ namespace PV3100
             ledBattery.Active = bBattery;
         }
 
-        private void updateCommnuicationError()
+        private void updateCommunicationError()
         {
             UnLinkDevice();
             MessageBox.Show(FlanguageList["CommunicationError"]);

@@ -14,7 +14,7 @@ namespace PV3100
         /// </summary>
         private void ScanThread(object obj)
         {
-            CScanThreadParmat parameter = (CScanThreadParmat)obj;
+            CScanThreadParam parameter = (CScanThreadParam)obj;
             CScanData data = parameter.data;
             string sHeader = parameter.iMode == 0 ? "VOLT " : "CURR ";
             double fStep = data.fStop < data.fStart ? -Math.Abs(data.fStep) : Math.Abs(data.fStep);
@@ -43,7 +43,7 @@ namespace PV3100
         {
             btnScanRun.ColorTable = eButtonColor.Office2007WithBackground;
             btnScanRun.Text = FlanguageList["Run"];
-            SetScanRunFormStatue(false);
+            SetScanRunFormStatus(false);
             FScanThread = null;
             CloseOutput();
         }
@@ -61,7 +61,7 @@ namespace PV3100
         /// Locks out the set values and the other run modes while a sweep or a program runs; the
         /// running mode's own Run button stays usable to stop it.
         /// </summary>
-        private void SetRunModeStatue(bool bRun, Control cRunButton)
+        private void SetRunModeStatus(bool bRun, Control cRunButton)
         {
             grpHotKey.Enabled = !bRun;
             btnScanRun.Enabled = !bRun;
@@ -78,9 +78,9 @@ namespace PV3100
             cRunButton.Enabled = true;
         }
 
-        private void SetScanRunFormStatue(bool bRun)
+        private void SetScanRunFormStatus(bool bRun)
         {
-            SetRunModeStatue(bRun, btnScanRun);
+            SetRunModeStatus(bRun, btnScanRun);
             btnScanAdd.Enabled = !bRun;
             btnScanDelete.Enabled = !bRun;
         }
@@ -217,7 +217,7 @@ namespace PV3100
                 return;
             btnProgramRun.ColorTable = eButtonColor.Orange;
             btnProgramRun.Text = FlanguageList["Stop"];
-            SetProgramRunFormStatue(true);
+            SetProgramRunFormStatus(true);
             OpenOutput();
             FProgramThread = new Thread(new ParameterizedThreadStart(ProgramThread));
             FProgramThread.IsBackground = true;
@@ -256,7 +256,7 @@ namespace PV3100
         {
             btnProgramRun.ColorTable = eButtonColor.BlueOrb;
             btnProgramRun.Text = FlanguageList["Run"];
-            SetProgramRunFormStatue(false);
+            SetProgramRunFormStatus(false);
             FProgramThread = null;
             CloseOutput();
         }
@@ -270,9 +270,9 @@ namespace PV3100
             }
         }
 
-        private void SetProgramRunFormStatue(bool bRun)
+        private void SetProgramRunFormStatus(bool bRun)
         {
-            SetRunModeStatue(bRun, btnProgramRun);
+            SetRunModeStatus(bRun, btnProgramRun);
             btnProgramAdd.Enabled = !bRun;
             btnProgramInsert.Enabled = !bRun;
             btnProgramDelete.Enabled = !bRun;

@@ -20,15 +20,15 @@ namespace PV3100 {
         private System.Windows.Forms.Panel panel7;
         private AxisAnalogLibrary.AxiKnobX knobSetVValue;
         private System.Windows.Forms.Panel panPlotV;
-        private System.Windows.Forms.Panel panKnokSetValue;
-        private System.Windows.Forms.Panel panKnokSetAValue;
+        private System.Windows.Forms.Panel panKnobSetValue;
+        private System.Windows.Forms.Panel panKnobSetAValue;
         private System.Windows.Forms.Panel panel12;
         private AxisAnalogLibrary.AxiKnobX knobSetAValue;
         private System.Windows.Forms.Panel panel10;
         private System.Windows.Forms.Label lblCurrent;
         private System.Windows.Forms.Label lblMeasureA;
         private AxisAnalogLibrary.AxiSevenSegmentAnalogX edtMeasureA;
-        private System.Windows.Forms.Panel panKnokSetVValue;
+        private System.Windows.Forms.Panel panKnobSetVValue;
         private System.Windows.Forms.Panel panel5;
         private System.Windows.Forms.Label lblVoltage;
         private System.Windows.Forms.Label lblMeasureV;
@@ -38,7 +38,7 @@ namespace PV3100 {
         private AxiPlotLibrary.AxiPlotX pltCurrent;
         private System.Windows.Forms.Panel panel4;
         private System.Windows.Forms.Panel panelGeneralSet;
-        private System.Windows.Forms.Panel panSetStatues;
+        private System.Windows.Forms.Panel panSetStatus;
         private AxisDigitalLibrary.AxiLedRectangleX ledList;
         private System.Windows.Forms.Label lblList;
         private AxisDigitalLibrary.AxiLedRectangleX ledOP;

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 namespace PV3100
 {
     public delegate void UpdateListRowThread(CListThreadData lstData);
-    public delegate void UpdateCommnuicationError();
+    public delegate void UpdateCommunicationError();
     public delegate void UpdateSetValue(int iMode, double fVoltage, double fCurrent);
     public delegate void UpdateGoNGMeasureValue(string sMode, int iRow);
     public delegate void UpdateMeterValue();
@@ -62,7 +62,7 @@ namespace PV3100
         public double fMax, fMin, fDelay;
     }
 
-    public class CScanThreadParmat
+    public class CScanThreadParam
     {
         // 0 voltage, 1 current
         public int iMode;

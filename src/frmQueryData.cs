@@ -91,7 +91,7 @@ namespace PV3100
             string sTableName = lstTables.SelectedItem.ToString();
             if (MessageBox.Show(FMainForm.FlanguageList["DeleteTable"] + " " + sTableName + "?", FMainForm.FlanguageList["Delete"], MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
-                FMainForm.DetelteTableName(sTableName);
+                FMainForm.DeleteTableName(sTableName);
                 LoadTableNames();
             }
         }
