@@ -1,7 +1,6 @@
 namespace PV3100 {
     using DevComponents.DotNetBar;
     using IT9000InterfaceDll;
-    using PV3100;
     using System;
     using System.Data;
     using System.IO;
@@ -15,13 +14,13 @@ namespace PV3100 {
         /// steps with delay 1 and one loop.
         /// </summary>
         private void btnScanAdd_Click(object sender, EventArgs e) {
-            int num = this.grdScan.Rows.Add();
-            this.grdScan.Rows[num].Cells[0].Value = "V";
-            this.grdScan.Rows[num].Cells[1].Value = this.FcMaxMinValue.fMinVoltage;
-            this.grdScan.Rows[num].Cells[2].Value = this.FcMaxMinValue.fMaxVoltage;
-            this.grdScan.Rows[num].Cells[3].Value = 0.1;
-            this.grdScan.Rows[num].Cells[4].Value = 1;
-            this.grdScan.Rows[num].Cells[5].Value = 1;
+            int iRow = this.grdScan.Rows.Add();
+            this.grdScan.Rows[iRow].Cells[0].Value = "V";
+            this.grdScan.Rows[iRow].Cells[1].Value = this.FcMaxMinValue.fMinVoltage;
+            this.grdScan.Rows[iRow].Cells[2].Value = this.FcMaxMinValue.fMaxVoltage;
+            this.grdScan.Rows[iRow].Cells[3].Value = 0.1;
+            this.grdScan.Rows[iRow].Cells[4].Value = 1;
+            this.grdScan.Rows[iRow].Cells[5].Value = 1;
         }
 
         private void btnScanDelete_Click(object sender, EventArgs e) {
@@ -305,26 +304,26 @@ namespace PV3100 {
                     // current limits are queried, since those limits are read back after every
                     // voltage change.
                     Thread.Sleep(100);
-                    byte[] Data = new byte[0xff];
+                    byte[] Data = new byte[255];
                     Array.Clear(Data, 0, Data.Length);
                     // A return value of 1 means the read succeeded; on any other value the
                     // previous limit is kept.
                     if (IteVirtualLayerClass.IteDC_ReadCmd(this.FiHardwareAddr, "CHAN " + this.FsChannelNumber + ";:CURR? MAX", Data) == 1) {
                         // The reply buffer is fixed at 255 bytes and zero-filled first, so
                         // trailing NUL characters are trimmed off before the text is parsed.
-                        str = Encoding.Default.GetString(Data, 0, 0xff).Trim(new char[1]);
+                        str = Encoding.Default.GetString(Data, 0, Data.Length).Trim(new char[] { '\0' });
                         str = str.Replace(".", this.FsDecimalPoint);
                         this.FcMaxMinValue.fMaxCurrent = Convert.ToDouble(str);
                     }
                     Array.Clear(Data, 0, Data.Length);
                     if (IteVirtualLayerClass.IteDC_ReadCmd(this.FiHardwareAddr, "CHAN " + this.FsChannelNumber + ";:CURR? MIN", Data) == 1) {
-                        str = Encoding.Default.GetString(Data, 0, 0xff).Trim(new char[1]);
+                        str = Encoding.Default.GetString(Data, 0, Data.Length).Trim(new char[] { '\0' });
                         str = str.Replace(".", this.FsDecimalPoint);
                         this.FcMaxMinValue.fMinCurrent = Convert.ToDouble(str);
                     }
                     Array.Clear(Data, 0, Data.Length);
                     if (IteVirtualLayerClass.IteDC_ReadCmd(this.FiHardwareAddr, "CHAN " + this.FsChannelNumber + ";:CURR?", Data) == 1) {
-                        str = Encoding.Default.GetString(Data, 0, 0xff).Trim(new char[1]);
+                        str = Encoding.Default.GetString(Data, 0, Data.Length).Trim(new char[] { '\0' });
                         str = str.Replace(".", this.FsDecimalPoint);
                         this.FcMaxMinValue.fSetCurrent = Convert.ToDouble(str);
                     }
@@ -429,22 +428,22 @@ namespace PV3100 {
                             this.FbFirstRun = false;
                             this.FcMaxMinValue.fSetVoltage = this.FSetParamter.fHotKeyV[index];
                             Thread.Sleep(100);
-                            byte[] Data = new byte[0xff];
+                            byte[] Data = new byte[255];
                             Array.Clear(Data, 0, Data.Length);
                             if (IteVirtualLayerClass.IteDC_ReadCmd(this.FiHardwareAddr, "CHAN " + this.FsChannelNumber + ";:CURR? MAX", Data) == 1) {
-                                str = Encoding.Default.GetString(Data, 0, 0xff).Trim(new char[1]);
+                                str = Encoding.Default.GetString(Data, 0, Data.Length).Trim(new char[] { '\0' });
                                 str = str.Replace(".", this.FsDecimalPoint);
                                 this.FcMaxMinValue.fMaxCurrent = Convert.ToDouble(str);
                             }
                             Array.Clear(Data, 0, Data.Length);
                             if (IteVirtualLayerClass.IteDC_ReadCmd(this.FiHardwareAddr, "CHAN " + this.FsChannelNumber + ";:CURR? MIN", Data) == 1) {
-                                str = Encoding.Default.GetString(Data, 0, 0xff).Trim(new char[1]);
+                                str = Encoding.Default.GetString(Data, 0, Data.Length).Trim(new char[] { '\0' });
                                 str = str.Replace(".", this.FsDecimalPoint);
                                 this.FcMaxMinValue.fMinCurrent = Convert.ToDouble(str);
                             }
                             Array.Clear(Data, 0, Data.Length);
                             if (IteVirtualLayerClass.IteDC_ReadCmd(this.FiHardwareAddr, "CHAN " + this.FsChannelNumber + ";:CURR?", Data) == 1) {
-                                str = Encoding.Default.GetString(Data, 0, 0xff).Trim(new char[1]);
+                                str = Encoding.Default.GetString(Data, 0, Data.Length).Trim(new char[] { '\0' });
                                 str = str.Replace(".", this.FsDecimalPoint);
                                 this.FcMaxMinValue.fSetCurrent = Convert.ToDouble(str);
                             }
@@ -715,14 +714,12 @@ namespace PV3100 {
         }
 
         private void timerBattery_Tick(object sender, EventArgs e) {
-            // Elapsed time is built from tick counts; Duration() keeps it positive. The hours are
-            // shown whole, so a run past 24 hours keeps counting them.
-            TimeSpan span = new TimeSpan(this.FdtBatteryStartTime.Ticks);
-            TimeSpan span2 = new TimeSpan(DateTime.Now.Ticks);
-            TimeSpan span3 = span2.Subtract(span).Duration();
-            this.edtChargeTime.Hours = (int)span3.TotalHours;
-            this.edtChargeTime.Minutes = span3.Minutes;
-            this.edtChargeTime.Seconds = span3.Seconds;
+            // Duration() keeps the elapsed time positive. The hours are shown whole, so a run past
+            // 24 hours keeps counting them.
+            TimeSpan span = DateTime.Now.Subtract(this.FdtBatteryStartTime).Duration();
+            this.edtChargeTime.Hours = (int)span.TotalHours;
+            this.edtChargeTime.Minutes = span.Minutes;
+            this.edtChargeTime.Seconds = span.Seconds;
         }
 
         private void btnBatteryStopVoltage_Click(object sender, EventArgs e) {
@@ -775,7 +772,7 @@ namespace PV3100 {
                 try {
                     // The stop time is sent in seconds, e.g. 1 h 2 min 5 s gives 3600 + 120 + 5 =
                     // 3725.
-                    decimal d = ((this.edtStopTimeH.Value * 3600M) + (this.edtStopTimeM.Value * 60M)) + this.edtStopTimeS.Value;
+                    decimal d = this.edtStopTimeH.Value * 3600M + this.edtStopTimeM.Value * 60M + this.edtStopTimeS.Value;
                     string str = d.ToString();
                     str = str.Replace(this.FsDecimalPoint, ".");
                     IteVirtualLayerClass.IteDC_WriteCmd(this.FiHardwareAddr, "CHAN " + this.FsChannelNumber + ";:BATT:STOP:TIME " + str);

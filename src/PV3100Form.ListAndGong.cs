@@ -204,7 +204,7 @@ namespace PV3100
                 string strResult = System.Text.Encoding.Default.GetString(bArr, 0, 255);
                 // The reply buffer is zero-padded to 255 bytes, so trailing NULs and whitespace
                 // are stripped before parsing.
-                string strCMDOut1 = strResult.Trim(new char[] { (char)(0) }).Trim();
+                string strCMDOut1 = strResult.Trim(new char[] { '\0' }).Trim();
                 int iStepCount = Convert.ToInt32(strCMDOut1);
                 // An empty list returns false before any grid or setting is changed.
                 if (iStepCount == 0)
@@ -218,7 +218,7 @@ namespace PV3100
                     return false;
                 }
                 strResult = System.Text.Encoding.Default.GetString(bArr, 0, 255);
-                strCMDOut1 = strResult.Trim(new char[] { (char)(0) }).Trim();
+                strCMDOut1 = strResult.Trim(new char[] { '\0' }).Trim();
                 edtListRepeat.Value = Convert.ToInt32(strCMDOut1);
                 Array.Clear(bArr, 0, bArr.Length);
                 // The function is read before the steps because it decides whether each step level
@@ -228,7 +228,7 @@ namespace PV3100
                     return false;
                 }
                 strResult = System.Text.Encoding.Default.GetString(bArr, 0, 255);
-                strCMDOut1 = strResult.Trim(new char[] { (char)(0) }).Trim();
+                strCMDOut1 = strResult.Trim(new char[] { '\0' }).Trim();
                 if (strCMDOut1.ToUpper() == "VOLTAGE")
                 {
                     rdbListRunModeCV.Checked = true;
@@ -243,7 +243,7 @@ namespace PV3100
                     return false;
                 }
                 strResult = System.Text.Encoding.Default.GetString(bArr, 0, 255);
-                strCMDOut1 = strResult.Trim(new char[] { (char)(0) }).Trim();
+                strCMDOut1 = strResult.Trim(new char[] { '\0' }).Trim();
                 if (strCMDOut1.ToUpper() == "LAST")
                 {
                     rdbListEndStateLast.Checked = true;
@@ -268,7 +268,7 @@ namespace PV3100
                             return false;
                         }
                         strResult = System.Text.Encoding.Default.GetString(bArr, 0, 255);
-                        strCMDOut1 = strResult.Trim(new char[] { (char)(0) }).Trim();
+                        strCMDOut1 = strResult.Trim(new char[] { '\0' }).Trim();
                         // Replies use '.', so it is swapped for the local decimal separator to
                         // match cells the user types. SetListData swaps it back before uploading.
                         strCMDOut1 = strCMDOut1.Replace(".", FsDecimalPoint);                       
@@ -282,7 +282,7 @@ namespace PV3100
                             return false;
                         }
                         strResult = System.Text.Encoding.Default.GetString(bArr, 0, 255);
-                        strCMDOut1 = strResult.Trim(new char[] { (char)(0) }).Trim();
+                        strCMDOut1 = strResult.Trim(new char[] { '\0' }).Trim();
                         strCMDOut1 = strCMDOut1.Replace(".", FsDecimalPoint);                       
                         grdList.Rows[index].Cells[1].Value = strCMDOut1;
                     }
@@ -292,7 +292,7 @@ namespace PV3100
                         return false;
                     }
                     strResult = System.Text.Encoding.Default.GetString(bArr, 0, 255);
-                    strCMDOut1 = strResult.Trim(new char[] { (char)(0) }).Trim();
+                    strCMDOut1 = strResult.Trim(new char[] { '\0' }).Trim();
                     strCMDOut1 = strCMDOut1.Replace(".", FsDecimalPoint);                   
                     grdList.Rows[index].Cells[2].Value = strCMDOut1;
                     Array.Clear(bArr, 0, bArr.Length);
@@ -301,7 +301,7 @@ namespace PV3100
                         return false;
                     }
                     strResult = System.Text.Encoding.Default.GetString(bArr, 0, 255);
-                    strCMDOut1 = strResult.Trim(new char[] { (char)(0) }).Trim();
+                    strCMDOut1 = strResult.Trim(new char[] { '\0' }).Trim();
                     strCMDOut1 = strCMDOut1.Replace(".", FsDecimalPoint);                    
                     grdList.Rows[index].Cells[3].Value = strCMDOut1;                  
                 }
@@ -390,7 +390,7 @@ namespace PV3100
                     if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "CHAN " + FsChannelNumber + ";:LIST:RUN:STEP?", bArr) == 1)
                     {
                         strResult = System.Text.Encoding.Default.GetString(bArr, 0, 255);
-                        strCMDOut1 = strResult.Trim(new char[] { (char)(0) });
+                        strCMDOut1 = strResult.Trim(new char[] { '\0' });
                         // An empty reply keeps the previous step value instead of failing the
                         // parse.
                         if (strCMDOut1 != "")
@@ -417,7 +417,7 @@ namespace PV3100
                     if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "CHAN " + FsChannelNumber + ";:LIST:RUN:REP?", bArr) == 1)
                     {
                         strResult = System.Text.Encoding.Default.GetString(bArr, 0, 255);
-                        strCMDOut1 = strResult.Trim(new char[] { (char)(0) });
+                        strCMDOut1 = strResult.Trim(new char[] { '\0' });
                         if (strCMDOut1 != "")
                         {
                             // The device counts repeats from 0. Adding 1 makes the value

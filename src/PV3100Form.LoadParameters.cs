@@ -425,7 +425,7 @@ namespace PV3100
 				// Trim below rather than by a length from the read call.
 				string sTemp = System.Text.Encoding.Default.GetString(chReadBuffer, 0, 255);
 				string sIDN = sTemp.Trim(new char[] { '\0' }).Trim().ToUpper();
-				string[] ss = sIDN.Trim(new char[] { '\0' }).Trim().ToUpper().Split(',');
+				string[] ss = sIDN.Split(',');
 				// The model name is the second comma-separated field of the *IDN? reply; a reply
 				// with no comma throws here, and the catch shows the message and returns false.
 				bool bModel = !ss[1].Contains("IT-M32");
@@ -447,7 +447,7 @@ namespace PV3100
 					// The list tab shows only when the unit reports the SINGLE role and the link
 					// query returns "0"; both replies have NUL padding and whitespace trimmed and
 					// are upper-cased, so case in the replies does not matter.
-					tabList.Visible = (((sTypes.Equals("SINGLE")&s.Equals("0"))));
+					tabList.Visible = sTypes.Equals("SINGLE") && s.Equals("0");
 					tabBattery.Visible = true;
 				}
 				else
