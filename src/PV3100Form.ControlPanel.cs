@@ -2,8 +2,6 @@ namespace PV3100 {
     using DevComponents.DotNetBar;
     using IT9000InterfaceDll;
     using System;
-    using System.Data;
-    using System.IO;
     using System.Text;
     using System.Threading;
     using System.Windows.Forms;

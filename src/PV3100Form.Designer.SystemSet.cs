@@ -4,10 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using IT9000InterfaceDll;
-using System.Threading;
-
-using System.IO.Ports;
 
 namespace PV3100
 {

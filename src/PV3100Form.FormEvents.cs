@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
-using DevComponents.DotNetBar;
 using IT9000InterfaceDll;
-using System.Data.OleDb;
 using MeasureDoubleClass;
 namespace PV3100
 {

@@ -1,15 +1,7 @@
 using System;
-using System.Drawing.Printing;
-using System.Data;
 using System.Threading;
 using System.Windows.Forms;
-using System.IO.Ports;
-using System.Text;
 using IT9000InterfaceDll;
-using DevComponents.DotNetBar;
-using DevComponents.DotNetBar.Controls;
-using System.Drawing.Drawing2D;
-using iPlotLibrary;
 using System.IO;
 
 namespace PV3100

@@ -1,11 +1,8 @@
 using System;
-using System.Drawing;
 using System.Windows.Forms;
-using System.Xml;
 using IT9000InterfaceDll;
 namespace PV3100
 {
-	using System.Data;
 	public partial class PV3100Form : Form
 	{
 		private void LoadXMLToParamter(string sFileName)

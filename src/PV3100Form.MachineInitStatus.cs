@@ -1,17 +1,9 @@
 using System;
-using System.Data;
-using System.IO.Ports;
-using System.Text;
 using System.Windows.Forms;
 
 using IT9000InterfaceDll;
 
-using GlobalVariable;
 using DevComponents.DotNetBar;
-using DevComponents.DotNetBar.Controls;
-
-using System.Security.Cryptography;
-using System.Security;
 
 namespace PV3100
 {

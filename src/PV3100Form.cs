@@ -4,8 +4,6 @@ using System.Text;
 using System.Windows.Forms;
 using System.Threading;
 using MeasureDoubleClass;
-using System.Data.OleDb;
-using DevComponents.DotNetBar;
 
 namespace PV3100 {
     public partial class PV3100Form : Form {
