@@ -20,9 +20,9 @@ namespace PV3100
 		private void InitializeSystemSetTabs()
 		{
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(PV3100Form));
-			System.Windows.Forms.DataGridViewCellStyle sliceDataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
-			System.Windows.Forms.DataGridViewCellStyle sliceDataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
-			System.Windows.Forms.DataGridViewCellStyle sliceDataGridViewCellStylePanCurrRange = new System.Windows.Forms.DataGridViewCellStyle();
+			System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
+			System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
+			System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle3 = new System.Windows.Forms.DataGridViewCellStyle();
 			//
 			// PanSystemSet
 			//
@@ -1002,7 +1002,6 @@ namespace PV3100
 			this.tabSystemSet.Name = "tabSystemSet";
 			this.tabSystemSet.Text = "SystemSet";
 
-			// ---------------------------- Start Form 1 Side  -----------------------------------------
 			//
 			// superTabControlPanel5
 			//
@@ -1019,28 +1018,28 @@ namespace PV3100
 			//
 			this.grdList.AllowUserToAddRows = false;
 			this.grdList.AllowUserToResizeRows = false;
-			sliceDataGridViewCellStyle1.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
-			sliceDataGridViewCellStyle1.BackColor = System.Drawing.SystemColors.Control;
-			sliceDataGridViewCellStyle1.Font = new System.Drawing.Font("Calibri", 9F);
-			sliceDataGridViewCellStyle1.ForeColor = System.Drawing.SystemColors.WindowText;
-			sliceDataGridViewCellStyle1.SelectionBackColor = System.Drawing.SystemColors.Highlight;
-			sliceDataGridViewCellStyle1.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
-			sliceDataGridViewCellStyle1.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
-			this.grdList.ColumnHeadersDefaultCellStyle = sliceDataGridViewCellStyle1;
+			dataGridViewCellStyle1.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
+			dataGridViewCellStyle1.BackColor = System.Drawing.SystemColors.Control;
+			dataGridViewCellStyle1.Font = new System.Drawing.Font("Calibri", 9F);
+			dataGridViewCellStyle1.ForeColor = System.Drawing.SystemColors.WindowText;
+			dataGridViewCellStyle1.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+			dataGridViewCellStyle1.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
+			dataGridViewCellStyle1.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
+			this.grdList.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle1;
 			this.grdList.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
 			this.grdList.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
 			this.colListStep,
 			this.colListValue,
 			this.colListSlope,
 			this.colListTime});
-			sliceDataGridViewCellStyle2.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
-			sliceDataGridViewCellStyle2.BackColor = System.Drawing.SystemColors.Window;
-			sliceDataGridViewCellStyle2.Font = new System.Drawing.Font("Calibri", 9F);
-			sliceDataGridViewCellStyle2.ForeColor = System.Drawing.SystemColors.ControlText;
-			sliceDataGridViewCellStyle2.SelectionBackColor = System.Drawing.SystemColors.Highlight;
-			sliceDataGridViewCellStyle2.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
-			sliceDataGridViewCellStyle2.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
-			this.grdList.DefaultCellStyle = sliceDataGridViewCellStyle2;
+			dataGridViewCellStyle2.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
+			dataGridViewCellStyle2.BackColor = System.Drawing.SystemColors.Window;
+			dataGridViewCellStyle2.Font = new System.Drawing.Font("Calibri", 9F);
+			dataGridViewCellStyle2.ForeColor = System.Drawing.SystemColors.ControlText;
+			dataGridViewCellStyle2.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+			dataGridViewCellStyle2.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
+			dataGridViewCellStyle2.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
+			this.grdList.DefaultCellStyle = dataGridViewCellStyle2;
 			this.grdList.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.grdList.Location = new System.Drawing.Point(0, 0);
 			this.grdList.MultiSelect = false;
@@ -1064,9 +1063,9 @@ namespace PV3100
 			//
 			this.colListValue.BackgroundStyle.Class = "DataGridViewNumericBorder";
 			this.colListValue.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
-			sliceDataGridViewCellStylePanCurrRange.Format = "N3";
-			sliceDataGridViewCellStylePanCurrRange.NullValue = null;
-			this.colListValue.DefaultCellStyle = sliceDataGridViewCellStylePanCurrRange;
+			dataGridViewCellStyle3.Format = "N3";
+			dataGridViewCellStyle3.NullValue = null;
+			this.colListValue.DefaultCellStyle = dataGridViewCellStyle3;
 			this.colListValue.DisplayFormat = "N3";
 			this.colListValue.HeaderText = "Value";
 			this.colListValue.Increment = 1D;

@@ -346,7 +346,7 @@ namespace PV3100 {
         /// writes nothing and returns the size needed.
         /// </summary>
         [DllImport("kernel32.dll")]
-        private static extern int GetLocaleInfo(Int32 d, Int32 s, StringBuilder k, Int32 dd);
+        private static extern int GetLocaleInfo(Int32 Locale, Int32 LCType, StringBuilder lpLCData, Int32 cchData);
 
         //正常表的相关数据
         private CMeasureData FcMeasureData;
