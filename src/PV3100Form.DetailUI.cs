@@ -183,8 +183,8 @@ namespace PV3100
                     }
                     if (this.InvokeRequired)
                     {
-                        UpdateSetValue updateVoltageDelegate = new UpdateSetValue(updateSetValueThread);
-                        this.Invoke(updateVoltageDelegate, modeIndex ,oneData.fSetting,oneData.fSetting);
+                        UpdateSetValue updateSetValueDelegate = new UpdateSetValue(updateSetValueThread);
+                        this.Invoke(updateSetValueDelegate, modeIndex ,oneData.fSetting,oneData.fSetting);
                     }
                     // A write result of 0 means a communication failure. The sequence stops, but
                     // the stop handling below still runs.
@@ -212,8 +212,8 @@ namespace PV3100
                 // This is skipped if an exception escapes.
                 if (this.InvokeRequired)
                 {
-                    UpdateMeterValue updateMeterValueDelegate = new UpdateMeterValue(updateGongStopThread);
-                    this.Invoke(updateMeterValueDelegate);
+                    UpdateMeterValue updateGongStopDelegate = new UpdateMeterValue(updateGongStopThread);
+                    this.Invoke(updateGongStopDelegate);
                 }
             }
             catch
