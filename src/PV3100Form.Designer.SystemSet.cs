@@ -14,8 +14,8 @@ namespace PV3100
 
 		#region "PanSystemSet"
 		/// <summary>
-		/// Builds the Config, Protect and System tabs; each edit box's state loads from resources
-		/// keyed by its control name.
+		/// Builds the Config, Protect and System tabs and starts the List tab; each edit box's state
+		/// loads from resources keyed by its control name.
 		/// </summary>
 		private void InitializeSystemSetTabs()
 		{
